@@ -5,21 +5,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Web.Services;
 using System.Management;
-using DirectShowLib;
-using AudioLibrary;
 using MatrixLib;
-using RadioMonitor.Bandscope;
-using RadioMonitor.Helpers;
 using RadioMonitor.Properties;
-using RadioMonitor.Radio;
-using RadioMonitor.WebServices.QRZ;
-using SimpleMidiComponent;
-using SimpleMidiComponent.Fader;
-using RadioMonitor.WebServices.SAGS;
-using RadioMonitor.WebServices.SWL;
-using RadioMonitor.WebServices.Feedback;
-using SimpleMidiComponent.Buttons;
-using RadioMonitor.WebServices.Service;
 
 namespace RadioMonitor
 {

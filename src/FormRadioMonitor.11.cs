@@ -2,10 +2,6 @@ using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using RadioMonEvents;
-using AudioLibrary;
-using RadioClientClientCom;
-using com.dalteria.speech;
 
 namespace RadioMonitor
 {

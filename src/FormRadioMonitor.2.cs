@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using AudioLibrary;
 using RadioMonitor.WebReference;
 
 namespace RadioMonitor

@@ -4,19 +4,10 @@ using System.Drawing;
 using Microsoft.Win32;
 using System.Net.Sockets;
 using RadioMonitor.WebReference;
-using RadioMonitor.CustomControls.UserControls.Meters;
-using RadioMonitorClient.RQTS;
-using ww;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using Graph;
 using MouseKeyboardActivityMonitor;
-using MouseKeyboardActivityMonitor.WinApi;
-using AudioLibrary;
-using RadioMonitor.CustomControls.UserControls.Other;
-using SpeakerTest;
 using System.Xml.Serialization;
-using RadioMonitor.CustomControls.UserControls.SDRRemote;
 
 namespace RadioMonitor
 {

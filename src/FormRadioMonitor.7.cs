@@ -8,8 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using RadioMonitor.TrackBarControl;
-using EventArguments;
 using RadioMonitorControls;
 
 using RadioMonitor.WebReference;
@@ -28,24 +26,6 @@ namespace RadioMonitor
         [DllImport("user32.dll")]
         public static extern IntPtr GetForegroundWindow();
 
-        [DllImport("user32.dll")]
-        private static extern bool PeekMessage(ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
-        
-        /// <summary>
-        /// Field order and types must match the native message layout for PeekMessage to fill it.
-        /// The Point supplies the two int coordinates.
-        /// </summary>
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
-        public struct MSG
-        {
-            public IntPtr hwnd;
-            public uint message;
-            public IntPtr wParam;
-            public IntPtr lParam;
-            public uint time;
-            public System.Drawing.Point p;
-        }
-        
         void buttonUsers_Click(object sender, EventArgs e)
         {
             matrixControl1.Focus();

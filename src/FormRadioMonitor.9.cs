@@ -11,13 +11,11 @@ using System.Threading;
 using System.Text;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using DirectShowLib;
 using KA.Audio;
 using RadioMonitorControls;
 using MatrixLib;
 using Dotnetrix.Controls;
 using MouseKeyboardActivityMonitor;
-using MouseKeyboardActivityMonitor.WinApi;
 using System.Xml.Serialization;
 using System.Data;
 

@@ -83,7 +83,7 @@ namespace RadioMonitor
         {
             // Owner must be a FormRadioMonitor here and in every handler that sends a command, or
             // the cast throws.
-            if (Settings.Default.SnapPanelsToMain)
+            if (Properties.Settings.Default.SnapPanelsToMain)
             {
                 // Windows major version 5 uses three plain border widths as the gap, later
                 // versions four fixed-frame border widths. Either way the window sits just right

@@ -1,0 +1,162 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RadioMonitor.Tests
+{
+    /// <summary>
+    /// Runs the program's windows on one thread with a message loop, as Program does, and lets a
+    /// test act on them from outside, also while a modal dialog is open.
+    /// </summary>
+    public static class Ui
+    {
+        private static Form host;
+
+        /// <summary>
+        /// Starts the window thread on first use (not in a static constructor, which the new thread
+        /// would wait for).
+        /// </summary>
+        private static Form Host()
+        {
+            lock (typeof(Ui))
+            {
+                if (host == null)
+                {
+                    ManualResetEvent ready = new ManualResetEvent(false);
+                    Thread thread = new Thread(delegate()
+                    {
+                        host = new Form();
+                        IntPtr handle = host.Handle;
+                        ready.Set();
+                        Application.Run();
+                    });
+                    thread.IsBackground = true;
+                    thread.SetApartmentState(ApartmentState.STA);
+                    thread.Start();
+                    ready.WaitOne();
+                }
+                return host;
+            }
+        }
+
+        public static T Run<T>(Func<T> f)
+        {
+            return (T)Host().Invoke(f);
+        }
+
+        public static void Run(Action a)
+        {
+            Host().Invoke(a);
+        }
+
+        /// <summary>
+        /// Starts an action that may open a modal dialog, without waiting for it.
+        /// </summary>
+        public static void Begin(Action a)
+        {
+            Host().BeginInvoke(a);
+        }
+
+        public static void WaitFor(Func<bool> condition, string what)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!Run(condition))
+            {
+                Assert.True(sw.ElapsedMilliseconds < 20000, "timed out waiting for " + what);
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>
+        /// Waits for an open window whose type name is the given one (MessageBoxForm for
+        /// message boxes) and returns it.
+        /// </summary>
+        public static Form WaitForm(string typeName)
+        {
+            Form found = null;
+            WaitFor(delegate()
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == typeName && f.Visible)
+                        found = f;
+                }
+                return found != null;
+            }, typeName);
+            return found;
+        }
+
+        /// <summary>
+        /// Waits for a message box, closes it with the given answer and returns its text.
+        /// </summary>
+        public static string Answer(DialogResult answer)
+        {
+            Form box = WaitForm("MessageBoxForm");
+            string text = Run(delegate()
+            {
+                string all = box.Text;
+                foreach (Control c in box.Controls)
+                    all += "\n" + c.Text;
+                return all;
+            });
+            Run(delegate() { box.DialogResult = answer; });
+            return text;
+        }
+
+        /// <summary>
+        /// Lets the window's timers and pending calls run for a while.
+        /// </summary>
+        public static void Pause(int ms)
+        {
+            Thread.Sleep(ms);
+            Run(delegate() { });
+        }
+    }
+
+    /// <summary>
+    /// The stand-in radio server, started for a test class on a free port of this machine.
+    /// </summary>
+    public class RadioServerFixture : IDisposable
+    {
+        public readonly int Port;
+        public readonly string Url;
+        private Process server;
+
+        public RadioServerFixture()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            Url = "http://127.0.0.1:" + Port + "/";
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "RadioServer.exe " + Port);
+            psi.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            server = Process.Start(psi);
+            string line = server.StandardOutput.ReadLine();
+            Assert.True(line != null && line.StartsWith("listening"), "radio server did not start: " + line);
+        }
+
+        /// <summary>
+        /// A second client of the radio, as another user's program would be.
+        /// </summary>
+        public WebReference.radio Client()
+        {
+            WebReference.radio ws = new WebReference.radio();
+            ws.Url = Url;
+            return ws;
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+        }
+    }
+}
