@@ -185,7 +185,6 @@ namespace RadioMonitor
             
             XmlNodeList xmlNodeList = xmlDoc.GetElementsByTagName("sessions");
             XmlNodeList xmlSessions = xmlNodeList[0].ChildNodes;
-            if (xmlSessions.Count > 0)
             {
                 List<Session> sessions = new List<Session>();
                 int i = 0;

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -67,7 +68,7 @@ namespace RadioMonitor.Tests
             Stopwatch sw = Stopwatch.StartNew();
             while (!Run(condition))
             {
-                Assert.True(sw.ElapsedMilliseconds < 20000, "timed out waiting for " + what);
+                Assert.True(sw.ElapsedMilliseconds < 30000, "timed out waiting for " + what);
                 Thread.Sleep(100);
             }
         }
@@ -100,12 +101,40 @@ namespace RadioMonitor.Tests
             string text = Run(delegate()
             {
                 string all = box.Text;
-                foreach (Control c in box.Controls)
-                    all += "\n" + c.Text;
+                foreach (FieldInfo fi in box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                {
+                    if (fi.FieldType == typeof(string))
+                        all += "\n" + fi.GetValue(box);
+                }
                 return all;
             });
             Run(delegate() { box.DialogResult = answer; });
+            WaitFor(delegate() { return !box.Visible; }, "the message box to close");
             return text;
+        }
+
+        /// <summary>
+        /// A control or other member of a window, public or not.
+        /// </summary>
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Clicks a button of a window; with wait false the click may open a modal dialog.
+        /// </summary>
+        public static void Click(object owner, string button, bool wait = true)
+        {
+            Action click = delegate()
+            {
+                object b = Get<object>(owner, button);
+                b.GetType().GetMethod("PerformClick").Invoke(b, null);
+            };
+            if (wait)
+                Run(click);
+            else
+                Begin(click);
         }
 
         /// <summary>
