@@ -47,10 +47,12 @@ namespace RadioMonitor
 
         /// <summary>
         /// Makes the given frequency, kept within minFrequency..maxFrequency, the pending one: it
-        /// is shown at once and sent by the caller's edit timer.
+        /// is shown at once and sent by the caller's edit timer, which takes over from a pending
+        /// wheel step.
         /// </summary>
         private void setFrequency(ulong frequency)
         {
+            timerEditFrequencyMouseWheel.Stop();
             if (frequency < minFrequency)
                 frequency = minFrequency;
             if (frequency > maxFrequency)

@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -17,6 +18,7 @@ namespace RadioMonitor.Tests
     public static class Ui
     {
         private static Form host;
+        private static Exception failure;
 
         /// <summary>
         /// Starts the window thread on first use (not in a static constructor, which the new thread
@@ -31,6 +33,8 @@ namespace RadioMonitor.Tests
                     ManualResetEvent ready = new ManualResetEvent(false);
                     Thread thread = new Thread(delegate()
                     {
+                        Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                        Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e) { failure = e.Exception; };
                         host = new Form();
                         IntPtr handle = host.Handle;
                         ready.Set();
@@ -45,14 +49,33 @@ namespace RadioMonitor.Tests
             }
         }
 
+        /// <summary>
+        /// Runs on the window thread and hands back what it returns or throws (an exception left
+        /// there would open the error dialog and stop the loop).
+        /// </summary>
         public static T Run<T>(Func<T> f)
         {
-            return (T)Host().Invoke(f);
+            T result = default(T);
+            Exception error = null;
+            Host().Invoke((Action)delegate()
+            {
+                try
+                {
+                    result = f();
+                }
+                catch (Exception e)
+                {
+                    error = e is TargetInvocationException ? e.InnerException : e;
+                }
+            });
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+            return result;
         }
 
         public static void Run(Action a)
         {
-            Host().Invoke(a);
+            Run(delegate() { a(); return true; });
         }
 
         /// <summary>
@@ -63,11 +86,16 @@ namespace RadioMonitor.Tests
             Host().BeginInvoke(a);
         }
 
+        /// <summary>
+        /// Waits on the test's thread: a call to the radio from the window thread could wait for
+        /// a connection that the window's own pending calls hold until that thread is free.
+        /// </summary>
         public static void WaitFor(Func<bool> condition, string what)
         {
             Stopwatch sw = Stopwatch.StartNew();
-            while (!Run(condition))
+            while (!condition())
             {
+                Assert.True(failure == null, "the window thread failed: " + failure);
                 Assert.True(sw.ElapsedMilliseconds < 30000, "timed out waiting for " + what);
                 Thread.Sleep(100);
             }
@@ -82,12 +110,15 @@ namespace RadioMonitor.Tests
             Form found = null;
             WaitFor(delegate()
             {
-                foreach (Form f in Application.OpenForms)
+                return Run(delegate()
                 {
-                    if (f.GetType().Name == typeName && f.Visible)
-                        found = f;
-                }
-                return found != null;
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.GetType().Name == typeName && f.Visible)
+                            found = f;
+                    }
+                    return found != null;
+                });
             }, typeName);
             return found;
         }

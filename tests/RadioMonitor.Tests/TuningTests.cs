@@ -1,0 +1,182 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RadioMonitor.Tests
+{
+    [Collection("ui")]
+    public class TuningTests : IClassFixture<RadioServerFixture>
+    {
+        private readonly RadioServerFixture radio;
+
+        public TuningTests(RadioServerFixture radio)
+        {
+            this.radio = radio;
+        }
+
+        private ulong RadioFrequency()
+        {
+            return radio.Client().getStatus(CurrentSession.getInstance().Id).frequency;
+        }
+
+        private void WaitTuned(FormRadioMonitor main, ulong hz)
+        {
+            Ui.WaitFor(delegate() { return RadioFrequency() == hz; }, "the radio at " + hz);
+            Ui.WaitFor(delegate() { return main.matrixControl1.Text.Contains(App.Shown(hz)); }, "the display at " + hz);
+        }
+
+        private void Keys(FormRadioMonitor main, params string[] buttons)
+        {
+            foreach (string b in buttons)
+                Ui.Click(main, b);
+        }
+
+        private FormRadioMonitor LoggedIn()
+        {
+            FormRadioMonitor main = App.StartMain(radio);
+            App.Login(main, radio, "user", "user");
+            return main;
+        }
+
+        [Fact]
+        public void KeypadDigitsAndEnterTuneTheRadio()
+        {
+            FormRadioMonitor main = LoggedIn();
+            try
+            {
+                Keys(main, "buttonKey7", "buttonKey0", "buttonKey5", "buttonKey0", "buttonKey0", "buttonKey0", "buttonKey0");
+                Assert.Contains(App.Shown(7050000), Ui.Run(delegate() { return main.matrixControl1.Text; }));
+                Keys(main, "buttonKeyEnter");
+                WaitTuned(main, 7050000);
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void MegahertzEntryIsSentInHertzByEnterAndByTheEntryTimer()
+        {
+            FormRadioMonitor main = LoggedIn();
+            try
+            {
+                Ui.Run(delegate() { main.checkBoxMHz.Checked = true; });
+                Keys(main, "buttonKey7", "buttonKeyDot", "buttonKey0", "buttonKey5", "buttonKeyEnter");
+                WaitTuned(main, 7050000);
+
+                // no ENTER: the entry is sent when its timer runs out
+                Keys(main, "buttonKey1", "buttonKey4", "buttonKeyDot", "buttonKey2", "buttonKey3");
+                Ui.WaitFor(delegate() { return RadioFrequency() == 14230000; }, "the timed commit");
+                Ui.Run(delegate() { main.checkBoxMHz.Checked = false; });
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void CancelLeavesTheRadioUnchanged()
+        {
+            FormRadioMonitor main = LoggedIn();
+            try
+            {
+                ulong before = RadioFrequency();
+                Keys(main, "buttonKey1", "buttonKey2", "buttonKeyCanc");
+                Assert.Contains(App.Shown(before), Ui.Run(delegate() { return main.matrixControl1.Text; }));
+                Ui.Pause(5500);
+                Assert.Equal(before, RadioFrequency());
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void UpDownWheelQuickStepAndBackMoveTheRadio()
+        {
+            FormRadioMonitor main = LoggedIn();
+            try
+            {
+                radio.Client().setRXFrequency(CurrentSession.getInstance().Id, 7000000);
+                WaitTuned(main, 7000000);
+                ulong step = Ui.Run(delegate() { return ulong.Parse(main.currentTuningStep[main.currentTuningStepIndex * 2].ToString()); });
+
+                Ui.Click(main, "buttonUp");
+                WaitTuned(main, 7000000 + step);
+                Ui.Click(main, "buttonDown");
+                Ui.Click(main, "buttonDown");
+                WaitTuned(main, 7000000 - step);
+
+                Ui.Run(delegate()
+                {
+                    typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(main.matrixControl1, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120) });
+                });
+                WaitTuned(main, 7000000);
+                Ui.WaitFor(delegate() { return !Ui.Get<Timer>(main, "timerEditFrequencyMouseWheel").Enabled; }, "the wheel step to settle");
+
+                Ui.Click(main, "buttonUpQuick");
+                WaitTuned(main, 8000000);
+
+                Ui.Click(main, "buttonBack");
+                WaitTuned(main, 7000000);
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TuningStepMovesWithinItsList()
+        {
+            FormRadioMonitor main = LoggedIn();
+            try
+            {
+                Ui.Run(delegate()
+                {
+                    int start = main.currentTuningStepIndex;
+                    main.buttonTsUp.PerformClick();
+                    Assert.Equal(start + 1, main.currentTuningStepIndex);
+                    Assert.Equal(main.currentTuningStep[(start + 1) * 2 + 1], main.labelTS.Text);
+                    for (int i = 0; i < 30; i++)
+                        main.buttonTsUp.PerformClick();
+                    Assert.Equal("100 MHz", main.labelTS.Text);
+                    for (int i = 0; i < 30; i++)
+                        main.buttonTsDown.PerformClick();
+                    Assert.Equal(0, main.currentTuningStepIndex);
+                    Assert.Equal("1 Hz", main.labelTS.Text);
+                    main.currentTuningStepIndex = start;
+                });
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void KeyboardReachesTheKeypad()
+        {
+            FormRadioMonitor main = LoggedIn();
+            try
+            {
+                MethodInfo keyPress = typeof(FormRadioMonitor).GetMethod("FormRadioMonitor_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (char c in "9410000\r")
+                {
+                    Ui.Run(delegate() { keyPress.Invoke(main, new object[] { main, new KeyPressEventArgs(c) }); });
+                    Ui.Pause(200);
+                }
+                WaitTuned(main, 9410000);
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+    }
+}
