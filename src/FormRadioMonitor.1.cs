@@ -257,6 +257,25 @@ namespace RadioMonitor
 
         #endregion
 
+        #region IF shift
+
+        private int currentIfShift = 50;
+
+        /// <summary>
+        /// The knob runs 0..100 with no shift at 50. Like the squelch knob, the shift (-50..+50)
+        /// is sent once, when a turn of the knob ends; CENTER sends 0.
+        /// </summary>
+        private void knobControlIfShift_MouseCaptureChanged(object sender, EventArgs e)
+        {
+            if (knobControlIfShift.Value != currentIfShift)
+            {
+                currentIfShift = knobControlIfShift.Value;
+                wsClient.ws.setIFShiftAsync(CurrentSession.getInstance().Id, currentIfShift - 50, DateTime.Now.Ticks + rand.Next(0, 1000000));
+            }
+        }
+
+        #endregion
+
         #region login, logout and session
 
         private void buttonLogin_Click(object sender, EventArgs e)

@@ -123,6 +123,7 @@ namespace RadioMonitor
         void buttonIfShiftCenter_Click(object sender, EventArgs e)
         {
             knobControlIfShift.Value = 50;
+            knobControlIfShift_MouseCaptureChanged(null, null);
         }
         
         void buttonAudioQualityDown_MouseEnter(object sender, EventArgs e)

@@ -267,6 +267,7 @@ namespace RadioMonitor
       this.knobControlIfShift.TabIndex = 74;
       this.knobControlIfShift.TabStop = false;
       this.knobControlIfShift.Value = 50;
+      this.knobControlIfShift.MouseCaptureChanged += new System.EventHandler(this.knobControlIfShift_MouseCaptureChanged);
       this.labelIfShiftLeft.AutoSize = true;
       this.labelIfShiftLeft.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
       this.labelIfShiftLeft.ForeColor = System.Drawing.Color.DimGray;

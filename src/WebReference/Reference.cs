@@ -298,6 +298,8 @@ namespace RadioMonitor.WebReference {
         
         private System.Threading.SendOrPostCallback setIFBandwidthOperationCompleted;
         
+        private System.Threading.SendOrPostCallback setIFShiftOperationCompleted;
+        
         private System.Threading.SendOrPostCallback setNoiseLimiterOperationCompleted;
         
         private System.Threading.SendOrPostCallback setNoiseReductionOperationCompleted;
@@ -338,6 +340,9 @@ namespace RadioMonitor.WebReference {
         
         /// <remarks/>
         public event setIFBandwidthCompletedEventHandler setIFBandwidthCompleted;
+        
+        /// <remarks/>
+        public event setIFShiftCompletedEventHandler setIFShiftCompleted;
         
         /// <remarks/>
         public event setNoiseLimiterCompletedEventHandler setNoiseLimiterCompleted;
@@ -687,6 +692,31 @@ namespace RadioMonitor.WebReference {
             if ((this.setIFBandwidthCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.setIFBandwidthCompleted(this, new AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:radio#setIFShift", RequestNamespace="urn:radio", ResponseNamespace="urn:radio", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void setIFShift(string sessionId, int shift) {
+            this.Invoke("setIFShift", new object[] {
+                        sessionId,
+                        shift});
+        }
+        
+        /// <remarks/>
+        public void setIFShiftAsync(string sessionId, int shift, object userState) {
+            if ((this.setIFShiftOperationCompleted == null)) {
+                this.setIFShiftOperationCompleted = new System.Threading.SendOrPostCallback(this.OnsetIFShiftOperationCompleted);
+            }
+            this.InvokeAsync("setIFShift", new object[] {
+                        sessionId,
+                        shift}, this.setIFShiftOperationCompleted, userState);
+        }
+        
+        private void OnsetIFShiftOperationCompleted(object arg) {
+            if ((this.setIFShiftCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.setIFShiftCompleted(this, new AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

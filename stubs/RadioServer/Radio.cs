@@ -50,6 +50,7 @@ namespace RadioServer
         private string rxMode = "AM";
         private int digiMode = 0;
         private double bandwidth = 9;
+        private int ifShift = 0;
         private int antenna = 1;
         private string att = "M;0";
         private string agc = "FAST";
@@ -156,6 +157,8 @@ namespace RadioServer
                     return squelch.ToString();
                 case "getAntAtt":
                     return att;
+                case "getIFShift":
+                    return ifShift.ToString();
                 case "getStatus":
                 case "getStatusLite":
                     checkSession(a, true);
@@ -225,6 +228,9 @@ namespace RadioServer
                 case "setIFBandwidth":
                     bandwidth = XmlConvert.ToDouble(oneOf(bandwidths, XmlConvert.ToString(XmlConvert.ToDouble(a["bandwidth"]))));
                     return null;
+                case "setIFShift":
+                    ifShift = checkRange(int.Parse(a["shift"]), -50, 50);
+                    return null;
                 case "setAntInput":
                     antenna = checkRange(int.Parse(a["antenna"]), 1, numAntennas);
                     return null;
@@ -232,7 +238,10 @@ namespace RadioServer
                     att = attenuation(a["att"]);
                     return null;
                 case "setAGC":
-                    agc = oneOf(agcModes, a["mode"]);
+                    // in WFM the receiver keeps its AGC and answers with it
+                    string mode = oneOf(agcModes, a["mode"]);
+                    if (rxMode != "WFM")
+                        agc = mode;
                     return agc;
                 case "setSquelch":
                     squelch = checkRange(int.Parse(a["level"]), 0, 100);
