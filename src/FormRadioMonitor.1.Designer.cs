@@ -370,6 +370,8 @@ namespace RadioMonitor
             this.panelAntenna.BorderColor = System.Drawing.Color.FromArgb(0, 0, 64);
             this.panelAntenna.BorderWidth = 1;
             this.panelAntenna.Controls.Add(this.flexPanel3);
+            this.panelAntenna.Controls.Add(this.radioButtonAnt5);
+            this.panelAntenna.Controls.Add(this.radioButtonAnt4);
             this.panelAntenna.Controls.Add(this.buttonAtt);
             this.panelAntenna.Controls.Add(this.trackBarAntAtt);
             this.panelAntenna.Controls.Add(this.radioButtonAnt3);
@@ -490,8 +492,6 @@ namespace RadioMonitor
             this.radioButtonAnt1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.radioButtonAnt1.UseVisualStyleBackColor = false;
             this.radioButtonAnt1.CheckedChanged += new System.EventHandler(this.radioButtonAnt1_CheckedChanged);
-            // radioButtonAnt4 and radioButtonAnt5 are children of the form (Part5); these form
-            // coordinates put them under radioButtonAnt3 inside panelAntenna.
             // radioButtonAnt5
             this.radioButtonAnt5.Appearance = System.Windows.Forms.Appearance.Button;
             this.radioButtonAnt5.BackColor = System.Drawing.Color.Gainsboro;
@@ -500,7 +500,7 @@ namespace RadioMonitor
             this.radioButtonAnt5.Enabled = false;
             this.radioButtonAnt5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.radioButtonAnt5.ForeColor = System.Drawing.Color.Black;
-            this.radioButtonAnt5.Location = new System.Drawing.Point(6, 186);
+            this.radioButtonAnt5.Location = new System.Drawing.Point(4, 124);
             this.radioButtonAnt5.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.radioButtonAnt5.Name = "radioButtonAnt5";
             this.radioButtonAnt5.Size = new System.Drawing.Size(52, 23);
@@ -517,7 +517,7 @@ namespace RadioMonitor
             this.radioButtonAnt4.Enabled = false;
             this.radioButtonAnt4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.radioButtonAnt4.ForeColor = System.Drawing.Color.Black;
-            this.radioButtonAnt4.Location = new System.Drawing.Point(6, 160);
+            this.radioButtonAnt4.Location = new System.Drawing.Point(4, 98);
             this.radioButtonAnt4.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.radioButtonAnt4.Name = "radioButtonAnt4";
             this.radioButtonAnt4.Size = new System.Drawing.Size(52, 23);

@@ -92,9 +92,7 @@ namespace RadioMonitor
             this.BackgroundImage = global::RadioMonitor.Properties.Resources.Heated_Metal;
             this.ClientSize = new System.Drawing.Size(737, 419);
             this.Controls.Add(this.flexPanel8);
-            this.Controls.Add(this.radioButtonAnt5);
             this.Controls.Add(this.panelQuickMem);
-            this.Controls.Add(this.radioButtonAnt4);
             this.Controls.Add(this.panelMode);
             this.Controls.Add(this.panelQuickMem2);
             this.Controls.Add(this.flexPanel10);

@@ -196,7 +196,7 @@ namespace RadioMonitor {
                     checkBoxANL.Checked=false;
                     
                 }
-            } else {
+            } else if (!updating) {
                 try {
                     wsClient.ws.setNoiseLimiterAsync(cs.Id, false, DateTime.Now.Ticks + rand.Next(0, 1000000));
                 } catch (SoapHeaderException ex) {
@@ -244,7 +244,7 @@ namespace RadioMonitor {
                     checkBoxNR.Checked = false;
                 }
                 
-            } else {
+            } else if (!updating) {
                 try {
                     wsClient.ws.setNoiseReductionAsync(cs.Id, false, DateTime.Now.Ticks + rand.Next(0, 1000000));
                 } catch (SoapHeaderException ex) {

@@ -125,6 +125,9 @@ namespace RadioMonitor
             }
             
            
+            // The login set the squelch knob to the radio's level; MONITOR gives that level back.
+            currentSquelchLevel = inputSquelchLevel = knobControlSquelch.Value;
+
             // isON() returning zero or less counts as off, and the display is blanked instead of
             // filled.
             if (wsClient.ws.isON() > 0)

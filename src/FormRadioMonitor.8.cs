@@ -236,7 +236,7 @@ using System.Management;
         #endregion
 
         private void trackBarAntAtt_Scroll(object sender, System.EventArgs e) {
-
+            wsClient.ws.setAntAttAsync(CurrentSession.getInstance().Id, trackBarAntAtt.Value.ToString(), DateTime.Now.Ticks + rand.Next(0, 1000000));
         }
 
         private void mouseKeyEventProvider1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e) {
