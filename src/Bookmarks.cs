@@ -276,11 +276,11 @@ namespace RadioMonitor {
         }
 
         /// <summary>
-        /// Rebuilds Categories and Bands from the file as a side effect. Returns null, not an empty
-        /// list, when the root has no children.
+        /// Rebuilds Categories and Bands from the file as a side effect. Returns an empty list when
+        /// the root has no children.
         /// </summary>
         private List<Bookmark> readStoredBookmarks() {
-            List<Bookmark> result = null;
+            List<Bookmark> result = new List<Bookmark>();
 
             XmlDocument xmlDoc = new XmlDocument();
 			categories = new List<string>();
@@ -291,7 +291,6 @@ namespace RadioMonitor {
             // The file must contain a "bookmarks" element, or list[0] fails.
             XmlNodeList nodeList = list[0].ChildNodes;
             if (nodeList.Count > 0) {
-                result = new List<Bookmark>();
                 for (int i = 0; i < nodeList.Count; i++) {
                     Bookmark bkm = new Bookmark();
                     XmlNodeList bookmark = nodeList[i].ChildNodes;
@@ -1280,6 +1279,7 @@ namespace RadioMonitor {
             this.objectListViewBookmarks.BackColor = System.Drawing.Color.WhiteSmoke;
             this.objectListViewBookmarks.BackgroundImageTiled = true;
             this.objectListViewBookmarks.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.objectListViewBookmarks.CellEditActivation = BrightIdeasSoftware.ObjectListView.CellEditActivateMode.F2Only;
             this.objectListViewBookmarks.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.olvColumnName,
             this.olvColumnCategory,
