@@ -153,5 +153,157 @@ namespace RadioMonitor.Tests
                 Close(main);
             }
         }
+
+        [Fact]
+        public void UserAddsFromTheRadioEditsGoesToAndDeletesABookmark()
+        {
+            FormRadioMonitor main = App.StartMain(radio);
+            try
+            {
+                App.Login(main, radio, "user", "user");
+                string id = CurrentSession.getInstance().Id;
+                WebReference.radio other = radio.Client();
+                other.setRXFrequency(id, 9410000);
+                OpenPanel(main, "<?xml version=\"1.0\"?>\n<bookmarks />\n");
+                Ui.Run(delegate() { main.checkBoxBookmarks.Checked = false; });
+
+                // ADD TO FAVOURITES opens the panel again and the dialog, filled from the radio
+                Ui.Click(main, "buttonAddToFavorites", false);
+                BookmarkAddEdit d = (BookmarkAddEdit)Ui.WaitForm("BookmarkAddEdit");
+                Bookmarks b = main.bookmarks;
+                Ui.Run(delegate()
+                {
+                    Assert.True(b.Visible);
+                    Assert.Equal("9410.000", Ui.Get<Control>(d, "rmFrequencyTextBox").Text);
+                    Assert.Equal("AM", Ui.Get<ComboBox>(d, "comboBoxMode").Text);
+                    Assert.Equal("DRM", Ui.Get<ComboBox>(d, "comboBoxMode").Items[9]);
+                    Assert.Equal("9.0 KHz", Ui.Get<ComboBox>(d, "comboBoxIfBw").Text);
+                    Assert.Equal("1 - Discone", Ui.Get<ComboBox>(d, "comboBoxAntenna").Text);
+                    Assert.Equal("0 dB", Ui.Get<ComboBox>(d, "comboBoxAttenuation").Text);
+                    Assert.Equal("FAST", Ui.Get<ComboBox>(d, "comboBoxAgc").Text);
+                    Ui.Get<TextBox>(d, "textBoxName").Text = "Mine";
+                    Ui.Get<ComboBox>(d, "comboBoxCategory").Text = "Broadcast";
+                    Ui.Get<ComboBox>(d, "comboBoxBand").Text = "SW";
+                });
+                Ui.Click(d, "buttonOk");
+                Ui.WaitFor(delegate() { return b.objectListViewBookmarks.Items.Count == 1; }, "the new bookmark");
+                Assert.Contains("<name>Mine</name>", File.ReadAllText("Bookmarks.xml"));
+                Assert.Contains("<frequency>9410000</frequency>", File.ReadAllText("Bookmarks.xml"));
+
+                // a second one with the same name is refused
+                Ui.Click(b, "buttonAdd", false);
+                d = (BookmarkAddEdit)Ui.WaitForm("BookmarkAddEdit");
+                Ui.Run(delegate()
+                {
+                    Ui.Get<TextBox>(d, "textBoxName").Text = "Mine";
+                    Ui.Get<ComboBox>(d, "comboBoxCategory").Text = "Broadcast";
+                    Ui.Get<ComboBox>(d, "comboBoxBand").Text = "SW";
+                });
+                Ui.Click(d, "buttonOk", false);
+                Assert.Contains("An entry with the same name already exists!", Ui.Answer(DialogResult.OK));
+                // Mono closes a modal form as soon as the button sets its DialogResult, before the check
+                Ui.Run(delegate()
+                {
+                    if (d.Visible)
+                        d.Close();
+                    Assert.Equal(1, b.bookmarkList.Count);
+                });
+
+                // edit
+                ObjectListView list = b.objectListViewBookmarks;
+                Ui.Run(delegate() { list.Items[0].Selected = true; });
+                Ui.WaitFor(delegate() { return Ui.Get<Button>(b, "buttonEdit").Enabled; }, "edit enabled");
+                Ui.Click(b, "buttonEdit", false);
+                d = (BookmarkAddEdit)Ui.WaitForm("BookmarkAddEdit");
+                Ui.Run(delegate()
+                {
+                    Ui.Get<Control>(d, "rmFrequencyTextBox").Text = "14230";
+                    Ui.Get<ComboBox>(d, "comboBoxMode").SelectedItem = "USB";
+                    Ui.Get<ComboBox>(d, "comboBoxIfBw").SelectedItem = "3.0 KHz";
+                    Ui.Get<ComboBox>(d, "comboBoxAntenna").SelectedItem = "3 - Magnetic loop";
+                    Ui.Get<ComboBox>(d, "comboBoxAttenuation").SelectedItem = "10 dB";
+                    Ui.Get<ComboBox>(d, "comboBoxAgc").SelectedItem = "SLOW";
+                    Ui.Get<ComboBox>(d, "comboBoxStep").SelectedItem = "1 KHz";
+                });
+                Ui.Click(d, "buttonOk");
+                Ui.WaitFor(delegate() { return File.ReadAllText("Bookmarks.xml").Contains("<mode>USB</mode>"); }, "the edit saved");
+                Assert.Contains("<frequency>14230000</frequency><mode>USB</mode><digiMode>-1</digiMode><digiModeName></digiModeName><step>1000</step><ifBw>3000</ifBw><antenna>3</antenna><att>10 dB</att><agc>SLOW</agc>", Tags(File.ReadAllText("Bookmarks.xml")));
+                Ui.Run(delegate() { Assert.Equal("Mine|Broadcast|SW|14,230.000|USB|1 KHz|3|10 dB|SLOW|3 KHz", Row(list, 0)); });
+
+                // GO tunes the radio to it
+                Ui.Click(b, "buttonGo");
+                Ui.WaitFor(delegate() { return other.getStatus(id).rxmode == WebReference.RXMode.USB; }, "the mode");
+                WebReference.Status st = other.getStatus(id);
+                Assert.Equal(14230000UL, st.frequency);
+                Assert.Equal(3.0, st.bandwidth);
+                Assert.Equal(3, st.antinput);
+                Assert.Equal("M;10", st.antatt);
+                Assert.Equal(WebReference.AGCmode.SLOW, st.agcmode);
+                Ui.WaitFor(delegate() { return main.labelTS.Text == "1 KHz" && main.labelMode.Text == "USB"; }, "the main window to follow");
+
+                // delete
+                Ui.Click(b, "buttonDelete", false);
+                Assert.Contains("selected item", Ui.Answer(DialogResult.OK));
+                Ui.WaitFor(delegate() { return list.Items.Count == 0; }, "the delete");
+                Assert.DoesNotContain("<bookmark>", File.ReadAllText("Bookmarks.xml"));
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void QuickMemoryStoresOnALongPressRecallsOnAClickLoadsAtStartAndClears()
+        {
+            FormRadioMonitor main = App.StartMain(radio);
+            try
+            {
+                App.Login(main, radio, "user", "user");
+                string id = CurrentSession.getInstance().Id;
+                WebReference.radio other = radio.Client();
+                other.setRXFrequency(id, 9410000);
+                Ui.WaitFor(delegate() { return main.matrixControl1.Text.Contains(App.Shown(9410000)); }, "the display");
+
+                Ui.Run(delegate() { Raise(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); });
+                Ui.WaitFor(delegate() { return Properties.Settings.Default.QuickMemory1 != ""; }, "the long press");
+                Ui.Run(delegate() { Raise(main.buttonMem1, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); });
+                Assert.StartsWith("9410000|AM|", Properties.Settings.Default.QuickMemory1);
+                Ui.Run(delegate() { Assert.Equal(System.Drawing.Color.Red, main.buttonMem1.ForeColor); });
+
+                other.setRXFrequency(id, 6070000);
+                other.setRXMode(id, WebReference.RXMode.USB);
+                other.setIFBandwidth(id, 3);
+                other.setAntInput(id, 2);
+                Ui.WaitFor(delegate() { return main.labelMode.Text == "USB"; }, "the display to follow");
+                Ui.Run(delegate()
+                {
+                    Raise(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Raise(main.buttonMem1, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                });
+                Ui.WaitFor(delegate() { return other.getStatus(id).antinput == 1; }, "the recall");
+                WebReference.Status st = other.getStatus(id);
+                Assert.Equal(9410000UL, st.frequency);
+                Assert.Equal(WebReference.RXMode.AM, st.rxmode);
+                Assert.Equal(9.0, st.bandwidth);
+
+                App.Close(main);
+                main = App.StartMain(radio);
+                Ui.Run(delegate()
+                {
+                    Assert.Equal(System.Drawing.Color.Red, main.buttonMem1.ForeColor);
+                    Assert.StartsWith("Freq.: 9410000Hz | Mode: AM", main.toolTip1.GetToolTip(main.buttonMem1));
+                });
+                Ui.Begin(delegate() { Raise(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)); });
+                Assert.Contains("Clear Quick-Memory 1?", Ui.Answer(DialogResult.Yes));
+                Assert.Equal("", Properties.Settings.Default.QuickMemory1);
+                Ui.Run(delegate() { Assert.Equal(System.Drawing.Color.Black, main.buttonMem1.ForeColor); });
+            }
+            finally
+            {
+                Properties.Settings.Default.QuickMemory1 = "";
+                App.Close(main);
+            }
+        }
     }
 }
