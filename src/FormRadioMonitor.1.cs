@@ -313,7 +313,7 @@ namespace RadioMonitor
             Control[] sessionControls = new Control[] { buttonUp, buttonDown, buttonUpQuick, buttonDownQuick, labelQuickStep,
                 buttonBack, buttonTsUp, buttonTsDown, buttonKey0, buttonKey1, buttonKey2, buttonKey3, buttonKey4, buttonKey5,
                 buttonKey6, buttonKey7, buttonKey8, buttonKey9, buttonKeyCanc, buttonKeyDot, buttonKeyEnter, checkBoxMHz,
-                buttonScanUp, buttonScanDown, buttonScanAbort, buttonIFBWDown, buttonIFBWUp, knobControlIfShift, buttonIfShiftCenter,
+                buttonScanUp, buttonScanDown, buttonScanAbort, buttonScanAdvanced, buttonIFBWDown, buttonIFBWUp, knobControlIfShift, buttonIfShiftCenter,
                 radioButtonAGCOff, radioButtonAGCSlow, radioButtonAGCMed, radioButtonAGCFast, checkBoxANL, checkBoxNR,
                 checkBoxMonitor, knobControlSquelch, knobControlVolume, checkBoxMute, radioButtonModeStd, radioButtonModeDigi,
                 radioButtonWFM, radioButtonNFM, radioButtonAM, radioButtonAMs, radioButtonSSB, radioButtonLSB, radioButtonUSB,

@@ -471,6 +471,7 @@ namespace RadioMonitor
                                     (Owner as FormRadioMonitor).buttonScanUp.Enabled = true;
                                     (Owner as FormRadioMonitor).buttonScanDown.Enabled = true;
                                     (Owner as FormRadioMonitor).buttonScanAbort.Enabled = true;
+                                    (Owner as FormRadioMonitor).buttonScanAdvanced.Enabled = true;
 
                                 }
 

@@ -36,7 +36,7 @@ namespace RadioMonitor.Tests
         /// <summary>
         /// Closes the panel first, so that the saved panel state does not reopen it at the next start.
         /// </summary>
-        private static void Close(FormRadioMonitor main)
+        public static void Close(FormRadioMonitor main)
         {
             Ui.Run(delegate() { main.checkBoxBookmarks.Checked = false; });
             App.Close(main);
@@ -110,6 +110,11 @@ namespace RadioMonitor.Tests
                 });
                 string shipped = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Bookmarks.xml"));
                 Assert.Equal(Tags(shipped.Replace("FM 100.5", "Broadcast FM")), Tags(File.ReadAllText("Bookmarks.xml")));
+                Ui.Run(delegate()
+                {
+                    main.checkBoxBookmarks.Checked = false;
+                    Assert.False(b.Visible);
+                });
             }
             finally
             {
