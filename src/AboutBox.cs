@@ -2,8 +2,13 @@ using System.Windows.Forms;
 
 namespace RadioMonitor
 {
-    // Declared with the signature its callers need; the dialog itself comes with its issue.
-    public class AboutBox : Form
+    public partial class AboutBox : Form
     {
+        public AboutBox()
+        {
+            InitializeComponent();
+            labelProduct.Text = Application.ProductName;
+            labelVersion.Text = "Version " + Application.ProductVersion;
+        }
     }
 }
