@@ -26,6 +26,9 @@ namespace RadioMonitor
 
             //mostra la finestrina modale
             new Power().ShowDialog(this);
+            // Power closes this overlay as it closes, but Mono ignores Close on a form disabled
+            // by its modal dialog, so the overlay also closes itself once the dialog is gone.
+            this.Close();
         }
 
         private void Power_back_FormClosing(object sender, FormClosingEventArgs e)
