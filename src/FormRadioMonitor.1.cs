@@ -383,5 +383,22 @@ namespace RadioMonitor
         }
 
         #endregion
+
+        #region spectrum
+
+        /// <summary>
+        /// The RF span buttons of the spectrum step the Perseus span as the remote panel does.
+        /// </summary>
+        private void buttonRFSpanUp_Click(object sender, EventArgs e)
+        {
+            perseusRemote.buttonSpanUp_Click(null, null);
+        }
+
+        private void buttonRFSpanDown_Click(object sender, EventArgs e)
+        {
+            perseusRemote.buttonSpanDown_Click(null, null);
+        }
+
+        #endregion
     }
 }

@@ -723,6 +723,7 @@ namespace RadioMonitor
             this.buttonRFSpanDown.TabIndex = 46;
             this.buttonRFSpanDown.TabStop = false;
             this.buttonRFSpanDown.UseVisualStyleBackColor = false;
+            this.buttonRFSpanDown.Click += new System.EventHandler(this.buttonRFSpanDown_Click);
             // 
             // buttonRFSpanUp
             // 
@@ -738,6 +739,7 @@ namespace RadioMonitor
             this.buttonRFSpanUp.TabIndex = 45;
             this.buttonRFSpanUp.TabStop = false;
             this.buttonRFSpanUp.UseVisualStyleBackColor = false;
+            this.buttonRFSpanUp.Click += new System.EventHandler(this.buttonRFSpanUp_Click);
             // 
             // flexPanel15
             // 

@@ -731,7 +731,7 @@ namespace RadioMonitor
             this.labelSpan.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelSpan.Location = new System.Drawing.Point(4, 46);
             this.labelSpan.Name = "labelSpan";
-            this.labelSpan.Size = new System.Drawing.Size(105, 13);
+            this.labelSpan.Size = new System.Drawing.Size(105, 14);
             this.labelSpan.TabIndex = 83;
             this.labelSpan.Text = "- - - -";
             this.labelSpan.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

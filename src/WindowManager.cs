@@ -45,14 +45,22 @@ namespace RadioMonitor
         public Window getActiveWindow()
         {
             Window w = new Window();
-            w.hWnd = GetForegroundWindow();
-            StringBuilder sb = new StringBuilder(256);
-            GetWindowText(w.hWnd, sb, sb.Capacity);
-            w.text = sb.ToString();
-            sb = new StringBuilder(256);
-            GetClassName(w.hWnd, sb, sb.Capacity);
-            w.className = sb.ToString();
-            GetWindowRect(w.hWnd, out w.rect);
+            try
+            {
+                w.hWnd = GetForegroundWindow();
+                StringBuilder sb = new StringBuilder(256);
+                GetWindowText(w.hWnd, sb, sb.Capacity);
+                w.text = sb.ToString();
+                sb = new StringBuilder(256);
+                GetClassName(w.hWnd, sb, sb.Capacity);
+                w.className = sb.ToString();
+                GetWindowRect(w.hWnd, out w.rect);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // Without user32 (Mono on X11) no window is known: the empty rectangle lies
+                // outside every hit test of the spectrum, so its clicks and wheel do nothing.
+            }
             return w;
         }
 
