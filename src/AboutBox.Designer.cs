@@ -62,7 +62,6 @@ namespace RadioMonitor
             this.flexPanelAboutHeader.BackColor = System.Drawing.Color.Transparent;
             this.flexPanelAboutHeader.CornerStyle = RadioMonitorControls.CornerStyle.XPBar;
             this.flexPanelAboutHeader.Dock = System.Windows.Forms.DockStyle.Top;
-            this.flexPanelAboutHeader.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.flexPanelAboutHeader.ForeColor = System.Drawing.Color.White;
             this.flexPanelAboutHeader.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(0)))));
             this.flexPanelAboutHeader.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
@@ -80,14 +79,12 @@ namespace RadioMonitor
             // 
             // labelVersion
             // 
-            this.labelVersion.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelVersion.Location = new System.Drawing.Point(8, 54);
             this.labelVersion.Name = "labelVersion";
             this.labelVersion.Size = new System.Drawing.Size(296, 16);
             // 
             // labelDescription
             // 
-            this.labelDescription.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelDescription.Location = new System.Drawing.Point(8, 78);
             this.labelDescription.Name = "labelDescription";
             this.labelDescription.Size = new System.Drawing.Size(296, 48);
@@ -98,7 +95,6 @@ namespace RadioMonitor
             this.buttonOK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.buttonOK.BackgroundImage = global::RadioMonitor.Properties.Resources.ButtonGradient;
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.buttonOK.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.buttonOK.ForeColor = System.Drawing.Color.Black;
             this.buttonOK.Location = new System.Drawing.Point(241, 140);
             this.buttonOK.Name = "buttonOK";
@@ -110,13 +106,13 @@ namespace RadioMonitor
             // AboutBox
             // 
             this.AcceptButton = this.buttonOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::RadioMonitor.Properties.Resources.metal5;
             this.CancelButton = this.buttonOK;
             this.ClientSize = new System.Drawing.Size(319, 168);
             this.Controls.Add(this.flexPanelAbout);
             this.Controls.Add(this.buttonOK);
+            this.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

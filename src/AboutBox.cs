@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace RadioMonitor
@@ -7,8 +8,9 @@ namespace RadioMonitor
         public AboutBox()
         {
             InitializeComponent();
-            labelProduct.Text = Application.ProductName;
-            labelVersion.Text = "Version " + Application.ProductVersion;
+            AssemblyName program = typeof(AboutBox).Assembly.GetName();
+            labelProduct.Text = program.Name;
+            labelVersion.Text = "Version " + program.Version;
         }
     }
 }

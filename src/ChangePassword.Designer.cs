@@ -71,7 +71,6 @@ namespace RadioMonitor
             this.flexPanelPasswordHeader.BackColor = System.Drawing.Color.Transparent;
             this.flexPanelPasswordHeader.CornerStyle = RadioMonitorControls.CornerStyle.XPBar;
             this.flexPanelPasswordHeader.Dock = System.Windows.Forms.DockStyle.Top;
-            this.flexPanelPasswordHeader.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.flexPanelPasswordHeader.ForeColor = System.Drawing.Color.White;
             this.flexPanelPasswordHeader.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(0)))));
             this.flexPanelPasswordHeader.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
@@ -82,14 +81,12 @@ namespace RadioMonitor
             // 
             // labelUser
             // 
-            this.labelUser.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelUser.Location = new System.Drawing.Point(8, 26);
             this.labelUser.Name = "labelUser";
             this.labelUser.Size = new System.Drawing.Size(150, 16);
             // 
             // labelOldPassword
             // 
-            this.labelOldPassword.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelOldPassword.Location = new System.Drawing.Point(8, 54);
             this.labelOldPassword.Name = "labelOldPassword";
             this.labelOldPassword.Size = new System.Drawing.Size(150, 16);
@@ -97,7 +94,6 @@ namespace RadioMonitor
             // 
             // textBoxOldPassword
             // 
-            this.textBoxOldPassword.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.textBoxOldPassword.Location = new System.Drawing.Point(160, 51);
             this.textBoxOldPassword.Name = "textBoxOldPassword";
             this.textBoxOldPassword.PasswordChar = '*';
@@ -106,7 +102,6 @@ namespace RadioMonitor
             // 
             // labelNewPassword
             // 
-            this.labelNewPassword.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelNewPassword.Location = new System.Drawing.Point(8, 80);
             this.labelNewPassword.Name = "labelNewPassword";
             this.labelNewPassword.Size = new System.Drawing.Size(150, 16);
@@ -114,7 +109,6 @@ namespace RadioMonitor
             // 
             // textBoxNewPassword
             // 
-            this.textBoxNewPassword.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.textBoxNewPassword.Location = new System.Drawing.Point(160, 77);
             this.textBoxNewPassword.Name = "textBoxNewPassword";
             this.textBoxNewPassword.PasswordChar = '*';
@@ -123,7 +117,6 @@ namespace RadioMonitor
             // 
             // labelConfirmPassword
             // 
-            this.labelConfirmPassword.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelConfirmPassword.Location = new System.Drawing.Point(8, 106);
             this.labelConfirmPassword.Name = "labelConfirmPassword";
             this.labelConfirmPassword.Size = new System.Drawing.Size(150, 16);
@@ -131,7 +124,6 @@ namespace RadioMonitor
             // 
             // textBoxConfirmPassword
             // 
-            this.textBoxConfirmPassword.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.textBoxConfirmPassword.Location = new System.Drawing.Point(160, 103);
             this.textBoxConfirmPassword.Name = "textBoxConfirmPassword";
             this.textBoxConfirmPassword.PasswordChar = '*';
@@ -142,7 +134,6 @@ namespace RadioMonitor
             // 
             this.buttonOK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.buttonOK.BackgroundImage = global::RadioMonitor.Properties.Resources.ButtonGradient;
-            this.buttonOK.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.buttonOK.ForeColor = System.Drawing.Color.Black;
             this.buttonOK.Location = new System.Drawing.Point(160, 140);
             this.buttonOK.Name = "buttonOK";
@@ -157,7 +148,6 @@ namespace RadioMonitor
             this.buttonCancel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.buttonCancel.BackgroundImage = global::RadioMonitor.Properties.Resources.ButtonGradient;
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.buttonCancel.ForeColor = System.Drawing.Color.Black;
             this.buttonCancel.Location = new System.Drawing.Point(241, 140);
             this.buttonCancel.Name = "buttonCancel";
@@ -169,14 +159,14 @@ namespace RadioMonitor
             // ChangePassword
             // 
             this.AcceptButton = this.buttonOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::RadioMonitor.Properties.Resources.metal5;
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(319, 168);
             this.Controls.Add(this.flexPanelPassword);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.buttonCancel);
+            this.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

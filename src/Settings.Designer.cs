@@ -98,7 +98,6 @@ namespace RadioMonitor
             this.flexPanelDisplayHeader.BackColor = System.Drawing.Color.Transparent;
             this.flexPanelDisplayHeader.CornerStyle = RadioMonitorControls.CornerStyle.XPBar;
             this.flexPanelDisplayHeader.Dock = System.Windows.Forms.DockStyle.Top;
-            this.flexPanelDisplayHeader.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.flexPanelDisplayHeader.ForeColor = System.Drawing.Color.White;
             this.flexPanelDisplayHeader.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(0)))));
             this.flexPanelDisplayHeader.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
@@ -109,7 +108,6 @@ namespace RadioMonitor
             // 
             // checkBoxDisplayEnabled
             // 
-            this.checkBoxDisplayEnabled.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.checkBoxDisplayEnabled.Location = new System.Drawing.Point(8, 24);
             this.checkBoxDisplayEnabled.Name = "checkBoxDisplayEnabled";
             this.checkBoxDisplayEnabled.Size = new System.Drawing.Size(200, 20);
@@ -118,7 +116,6 @@ namespace RadioMonitor
             // 
             // labelDisplayType
             // 
-            this.labelDisplayType.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelDisplayType.Location = new System.Drawing.Point(8, 52);
             this.labelDisplayType.Name = "labelDisplayType";
             this.labelDisplayType.Size = new System.Drawing.Size(90, 16);
@@ -127,7 +124,6 @@ namespace RadioMonitor
             // comboBoxDisplayType
             // 
             this.comboBoxDisplayType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxDisplayType.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.comboBoxDisplayType.Items.AddRange(new object[] {
             "None",
             "Spectrum",
@@ -140,7 +136,6 @@ namespace RadioMonitor
             // 
             // labelDisplayColor
             // 
-            this.labelDisplayColor.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelDisplayColor.Location = new System.Drawing.Point(8, 82);
             this.labelDisplayColor.Name = "labelDisplayColor";
             this.labelDisplayColor.Size = new System.Drawing.Size(90, 16);
@@ -149,7 +144,6 @@ namespace RadioMonitor
             // comboBoxDisplayColor
             // 
             this.comboBoxDisplayColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxDisplayColor.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.comboBoxDisplayColor.Items.AddRange(new object[] {
             "Blue on black",
             "Blue on navy",
@@ -214,7 +208,6 @@ namespace RadioMonitor
             this.flexPanelGeneralHeader.BackColor = System.Drawing.Color.Transparent;
             this.flexPanelGeneralHeader.CornerStyle = RadioMonitorControls.CornerStyle.XPBar;
             this.flexPanelGeneralHeader.Dock = System.Windows.Forms.DockStyle.Top;
-            this.flexPanelGeneralHeader.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.flexPanelGeneralHeader.ForeColor = System.Drawing.Color.White;
             this.flexPanelGeneralHeader.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(0)))));
             this.flexPanelGeneralHeader.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
@@ -225,7 +218,6 @@ namespace RadioMonitor
             // 
             // checkBoxTooltips
             // 
-            this.checkBoxTooltips.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.checkBoxTooltips.Location = new System.Drawing.Point(8, 24);
             this.checkBoxTooltips.Name = "checkBoxTooltips";
             this.checkBoxTooltips.Size = new System.Drawing.Size(190, 20);
@@ -234,7 +226,6 @@ namespace RadioMonitor
             // 
             // checkBoxMinimizeToTray
             // 
-            this.checkBoxMinimizeToTray.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.checkBoxMinimizeToTray.Location = new System.Drawing.Point(210, 24);
             this.checkBoxMinimizeToTray.Name = "checkBoxMinimizeToTray";
             this.checkBoxMinimizeToTray.Size = new System.Drawing.Size(190, 20);
@@ -243,7 +234,6 @@ namespace RadioMonitor
             // 
             // checkBoxSavePanels
             // 
-            this.checkBoxSavePanels.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.checkBoxSavePanels.Location = new System.Drawing.Point(8, 48);
             this.checkBoxSavePanels.Name = "checkBoxSavePanels";
             this.checkBoxSavePanels.Size = new System.Drawing.Size(190, 20);
@@ -252,7 +242,6 @@ namespace RadioMonitor
             // 
             // checkBoxSnapPanels
             // 
-            this.checkBoxSnapPanels.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.checkBoxSnapPanels.Location = new System.Drawing.Point(210, 48);
             this.checkBoxSnapPanels.Name = "checkBoxSnapPanels";
             this.checkBoxSnapPanels.Size = new System.Drawing.Size(190, 20);
@@ -261,7 +250,6 @@ namespace RadioMonitor
             // 
             // checkBoxAutoMode
             // 
-            this.checkBoxAutoMode.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.checkBoxAutoMode.Location = new System.Drawing.Point(8, 72);
             this.checkBoxAutoMode.Name = "checkBoxAutoMode";
             this.checkBoxAutoMode.Size = new System.Drawing.Size(190, 20);
@@ -270,7 +258,6 @@ namespace RadioMonitor
             // 
             // checkBoxDebugMode
             // 
-            this.checkBoxDebugMode.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.checkBoxDebugMode.Location = new System.Drawing.Point(210, 72);
             this.checkBoxDebugMode.Name = "checkBoxDebugMode";
             this.checkBoxDebugMode.Size = new System.Drawing.Size(190, 20);
@@ -279,7 +266,6 @@ namespace RadioMonitor
             // 
             // labelRecordings
             // 
-            this.labelRecordings.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelRecordings.Location = new System.Drawing.Point(8, 100);
             this.labelRecordings.Name = "labelRecordings";
             this.labelRecordings.Size = new System.Drawing.Size(190, 16);
@@ -287,7 +273,6 @@ namespace RadioMonitor
             // 
             // textBoxRecordings
             // 
-            this.textBoxRecordings.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.textBoxRecordings.Location = new System.Drawing.Point(8, 119);
             this.textBoxRecordings.Name = "textBoxRecordings";
             this.textBoxRecordings.Size = new System.Drawing.Size(356, 21);
@@ -297,7 +282,6 @@ namespace RadioMonitor
             // 
             this.buttonBrowse.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.buttonBrowse.BackgroundImage = global::RadioMonitor.Properties.Resources.ButtonGradient;
-            this.buttonBrowse.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.buttonBrowse.Location = new System.Drawing.Point(368, 118);
             this.buttonBrowse.Name = "buttonBrowse";
             this.buttonBrowse.Size = new System.Drawing.Size(36, 23);
@@ -336,7 +320,6 @@ namespace RadioMonitor
             this.flexPanelAudioHeader.BackColor = System.Drawing.Color.Transparent;
             this.flexPanelAudioHeader.CornerStyle = RadioMonitorControls.CornerStyle.XPBar;
             this.flexPanelAudioHeader.Dock = System.Windows.Forms.DockStyle.Top;
-            this.flexPanelAudioHeader.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.flexPanelAudioHeader.ForeColor = System.Drawing.Color.White;
             this.flexPanelAudioHeader.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(0)))));
             this.flexPanelAudioHeader.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
@@ -347,7 +330,6 @@ namespace RadioMonitor
             // 
             // labelAudioDevice
             // 
-            this.labelAudioDevice.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelAudioDevice.Location = new System.Drawing.Point(8, 27);
             this.labelAudioDevice.Name = "labelAudioDevice";
             this.labelAudioDevice.Size = new System.Drawing.Size(280, 16);
@@ -355,7 +337,6 @@ namespace RadioMonitor
             // 
             // numericUpDownAudioDevice
             // 
-            this.numericUpDownAudioDevice.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.numericUpDownAudioDevice.Location = new System.Drawing.Point(304, 24);
             this.numericUpDownAudioDevice.Maximum = new decimal(new int[] {
             15,
@@ -368,7 +349,6 @@ namespace RadioMonitor
             // 
             // labelHttpCaching
             // 
-            this.labelHttpCaching.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelHttpCaching.Location = new System.Drawing.Point(8, 53);
             this.labelHttpCaching.Name = "labelHttpCaching";
             this.labelHttpCaching.Size = new System.Drawing.Size(280, 16);
@@ -376,7 +356,6 @@ namespace RadioMonitor
             // 
             // numericUpDownHttpCaching
             // 
-            this.numericUpDownHttpCaching.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.numericUpDownHttpCaching.Increment = new decimal(new int[] {
             100,
             0,
@@ -394,7 +373,6 @@ namespace RadioMonitor
             // 
             // checkBoxPreamp
             // 
-            this.checkBoxPreamp.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.checkBoxPreamp.Location = new System.Drawing.Point(8, 77);
             this.checkBoxPreamp.Name = "checkBoxPreamp";
             this.checkBoxPreamp.Size = new System.Drawing.Size(280, 20);
@@ -403,7 +381,6 @@ namespace RadioMonitor
             // 
             // numericUpDownPreamp
             // 
-            this.numericUpDownPreamp.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.numericUpDownPreamp.Location = new System.Drawing.Point(304, 76);
             this.numericUpDownPreamp.Name = "numericUpDownPreamp";
             this.numericUpDownPreamp.Size = new System.Drawing.Size(100, 21);
@@ -411,7 +388,6 @@ namespace RadioMonitor
             // 
             // labelPerseusFraction
             // 
-            this.labelPerseusFraction.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelPerseusFraction.Location = new System.Drawing.Point(8, 105);
             this.labelPerseusFraction.Name = "labelPerseusFraction";
             this.labelPerseusFraction.Size = new System.Drawing.Size(280, 16);
@@ -419,7 +395,6 @@ namespace RadioMonitor
             // 
             // numericUpDownPerseusFraction
             // 
-            this.numericUpDownPerseusFraction.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.numericUpDownPerseusFraction.Location = new System.Drawing.Point(304, 102);
             this.numericUpDownPerseusFraction.Minimum = new decimal(new int[] {
             1,
@@ -439,7 +414,6 @@ namespace RadioMonitor
             // 
             this.buttonOK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.buttonOK.BackgroundImage = global::RadioMonitor.Properties.Resources.ButtonGradient;
-            this.buttonOK.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.buttonOK.ForeColor = System.Drawing.Color.Black;
             this.buttonOK.Location = new System.Drawing.Point(260, 406);
             this.buttonOK.Name = "buttonOK";
@@ -454,7 +428,6 @@ namespace RadioMonitor
             this.buttonCancel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.buttonCancel.BackgroundImage = global::RadioMonitor.Properties.Resources.ButtonGradient;
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.buttonCancel.ForeColor = System.Drawing.Color.Black;
             this.buttonCancel.Location = new System.Drawing.Point(341, 406);
             this.buttonCancel.Name = "buttonCancel";
@@ -466,8 +439,7 @@ namespace RadioMonitor
             // Settings
             // 
             this.AcceptButton = this.buttonOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::RadioMonitor.Properties.Resources.metal5;
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(419, 434);
@@ -476,6 +448,7 @@ namespace RadioMonitor
             this.Controls.Add(this.flexPanelAudio);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.buttonCancel);
+            this.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -92,7 +92,7 @@ namespace RadioMonitor.Tests
                 Ui.Run(delegate()
                 {
                     Assert.Equal("RadioMonitor", Ui.Get<Label>(about, "labelProduct").Text);
-                    Assert.StartsWith("Version 1.", Ui.Get<Label>(about, "labelVersion").Text);
+                    Assert.Equal("Version " + typeof(FormRadioMonitor).Assembly.GetName().Version, Ui.Get<Label>(about, "labelVersion").Text);
                 });
                 Ui.Click(about, "buttonOK");
                 Ui.WaitFor(delegate() { return !about.Visible; }, "about to close");
