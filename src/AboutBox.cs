@@ -1,9 +1,16 @@
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace RadioMonitor
 {
-    // Declared with the signature its callers need; the dialog itself comes with its issue.
-    public class AboutBox : Form
+    public partial class AboutBox : Form
     {
+        public AboutBox()
+        {
+            InitializeComponent();
+            AssemblyName program = typeof(AboutBox).Assembly.GetName();
+            labelProduct.Text = program.Name;
+            labelVersion.Text = "Version " + program.Version;
+        }
     }
 }
