@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,7 +31,31 @@ namespace RadioMonitor.Tests
         public static FormRadioMonitor StartMain(RadioServerFixture radio)
         {
             WriteSessions(radio.Url);
+            // the windows of earlier tests still listen to the shared proxy's status events; a
+            // program has one main window
+            foreach (string e in new string[] { "getStatusCompleted", "getStatusLiteCompleted" })
+            {
+                typeof(WebReference.radio).GetField(e, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(WSClient.getInstance().ws, null);
+            }
             return Ui.Run(delegate() { FormRadioMonitor f = new FormRadioMonitor(); f.Show(); return f; });
+        }
+
+        /// <summary>
+        /// Starts the main window and logs in; closes the window again if the login fails.
+        /// </summary>
+        public static FormRadioMonitor StartLoggedIn(RadioServerFixture radio, string user, string password)
+        {
+            FormRadioMonitor main = StartMain(radio);
+            try
+            {
+                Login(main, radio, user, password);
+            }
+            catch
+            {
+                Close(main);
+                throw;
+            }
+            return main;
         }
 
         public static FormSessions OpenSessions(FormRadioMonitor main)

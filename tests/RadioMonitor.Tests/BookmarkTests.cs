@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
@@ -55,14 +54,6 @@ namespace RadioMonitor.Tests
             return Regex.Replace(xml, ">\\s+<", "><").Trim();
         }
 
-        /// <summary>
-        /// Raises a mouse or key event on a control as the user's action would (OnMouseDown, OnKeyDown...).
-        /// </summary>
-        private static void Raise(Control c, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
-        }
-
         [Fact]
         public void ThePanelListsTheShippedBookmarksSortedSelectsGroupsAndRenamesInPlace()
         {
@@ -101,11 +92,11 @@ namespace RadioMonitor.Tests
                     // F2 on the selected row edits its name in place, and the file is rewritten
                     select.SelectedIndex = 0;
                     list.Items[2].Selected = true;
-                    Raise(list, "OnKeyDown", new KeyEventArgs(Keys.F2));
+                    Ui.Call(list, "OnKeyDown", new KeyEventArgs(Keys.F2));
                     TextBox box = (TextBox)list.Controls[0];
                     Assert.Equal("FM 100.5", box.Text);
                     box.Text = "Broadcast FM";
-                    Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                    Ui.Call(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                     Assert.Equal("Broadcast FM", list.Items[2].Text);
                 });
                 string shipped = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Bookmarks.xml"));
@@ -162,10 +153,9 @@ namespace RadioMonitor.Tests
         [Fact]
         public void UserAddsFromTheRadioEditsGoesToAndDeletesABookmark()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 string id = CurrentSession.getInstance().Id;
                 WebReference.radio other = radio.Client();
                 other.setRXFrequency(id, 9410000);
@@ -261,18 +251,17 @@ namespace RadioMonitor.Tests
         [Fact]
         public void QuickMemoryStoresOnALongPressRecallsOnAClickLoadsAtStartAndClears()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 string id = CurrentSession.getInstance().Id;
                 WebReference.radio other = radio.Client();
                 other.setRXFrequency(id, 9410000);
                 Ui.WaitFor(delegate() { return main.matrixControl1.Text.Contains(App.Shown(9410000)); }, "the display");
 
-                Ui.Run(delegate() { Raise(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); });
+                Ui.Run(delegate() { Ui.Call(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); });
                 Ui.WaitFor(delegate() { return Properties.Settings.Default.QuickMemory1 != ""; }, "the long press");
-                Ui.Run(delegate() { Raise(main.buttonMem1, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); });
+                Ui.Run(delegate() { Ui.Call(main.buttonMem1, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); });
                 Assert.StartsWith("9410000|AM|", Properties.Settings.Default.QuickMemory1);
                 Ui.Run(delegate() { Assert.Equal(System.Drawing.Color.Red, main.buttonMem1.ForeColor); });
 
@@ -283,8 +272,8 @@ namespace RadioMonitor.Tests
                 Ui.WaitFor(delegate() { return main.labelMode.Text == "USB"; }, "the display to follow");
                 Ui.Run(delegate()
                 {
-                    Raise(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                    Raise(main.buttonMem1, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Ui.Call(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Ui.Call(main.buttonMem1, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 });
                 Ui.WaitFor(delegate() { return other.getStatus(id).antinput == 1; }, "the recall");
                 WebReference.Status st = other.getStatus(id);
@@ -299,7 +288,7 @@ namespace RadioMonitor.Tests
                     Assert.Equal(System.Drawing.Color.Red, main.buttonMem1.ForeColor);
                     Assert.StartsWith("Freq.: 9410000Hz | Mode: AM", main.toolTip1.GetToolTip(main.buttonMem1));
                 });
-                Ui.Begin(delegate() { Raise(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)); });
+                Ui.Begin(delegate() { Ui.Call(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)); });
                 Assert.Contains("Clear Quick-Memory 1?", Ui.Answer(DialogResult.Yes));
                 Assert.Equal("", Properties.Settings.Default.QuickMemory1);
                 Ui.Run(delegate() { Assert.Equal(System.Drawing.Color.Black, main.buttonMem1.ForeColor); });

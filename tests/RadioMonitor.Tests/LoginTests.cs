@@ -135,10 +135,9 @@ namespace RadioMonitor.Tests
         [Fact]
         public void RenewRestartsTheCountdownWithANewSession()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "admin", "admin");
             try
             {
-                App.Login(main, radio, "admin", "admin");
                 string before = CurrentSession.getInstance().Id;
                 Ui.Run(delegate() { main.sessionTimeoutTime = DateTime.Now.Ticks + 100 * TimeSpan.TicksPerSecond; });
                 Ui.Pause(1500);
@@ -159,10 +158,9 @@ namespace RadioMonitor.Tests
         [Fact]
         public void AShortSessionExpiresAndLogsOut()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "shortuser", "short");
             try
             {
-                App.Login(main, radio, "shortuser", "short");
                 Assert.Contains("Your session has expired.", Ui.Answer(DialogResult.OK));
                 Ui.Run(delegate()
                 {
@@ -180,10 +178,9 @@ namespace RadioMonitor.Tests
         [Fact]
         public void LogoutEndsTheSessionAndBlanksTheWindowAndIsSafeTwice()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 CurrentSession session = CurrentSession.getInstance();
                 string id = session.Id;
                 VLanControl.VlcUserControl vlc = session.vlc;
@@ -212,10 +209,9 @@ namespace RadioMonitor.Tests
         [Fact]
         public void InfoShowsTheCurrentSessionAndRadio()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 Ui.Click(main, "buttonInfo", false);
                 string info = Ui.Answer(DialogResult.OK);
                 Assert.Contains("User: user (user)", info);

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Web.Services.Description;
 using System.Web.Services.Protocols;
@@ -48,16 +47,9 @@ namespace RadioMonitor.Tests
 
         private void AsUser(Action steps)
         {
-            // the windows of earlier tests still listen to the shared proxy's status events; a
-            // program has one main window
-            foreach (string e in new string[] { "getStatusCompleted", "getStatusLiteCompleted" })
-            {
-                typeof(WebReference.radio).GetField(e, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(WSClient.getInstance().ws, null);
-            }
-            main = App.StartMain(radio);
+            main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 other = new Client();
                 other.Url = radio.Url;
                 steps();
@@ -81,22 +73,9 @@ namespace RadioMonitor.Tests
             Ui.Pause(3000);
         }
 
-        /// <summary>
-        /// What a click or a turn of the wheel does to a control, for those that have no PerformClick.
-        /// </summary>
-        private static void Raise(Control c, string method, EventArgs e)
-        {
-            Ui.Run(delegate() { c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e }); });
-        }
-
-        private static void Toggle(CheckBox box)
-        {
-            Raise(box, "OnClick", EventArgs.Empty);
-        }
-
         private static void Wheel(Control knob, int delta)
         {
-            Raise(knob, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 24, 24, delta));
+            Ui.Call(knob, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 24, 24, delta));
         }
 
         /// <summary>
@@ -214,7 +193,7 @@ namespace RadioMonitor.Tests
                 other.setNoiseLimiter(Id, false);
                 other.setNoiseReduction(Id, false);
                 Poll();
-                Toggle(main.checkBoxANL);
+                Ui.Toggle(main.checkBoxANL);
                 Ui.WaitFor(delegate() { return Radio().noiselimiter; }, "NL on");
 
                 other.setNoiseReduction(Id, true);
@@ -224,7 +203,7 @@ namespace RadioMonitor.Tests
                 Assert.True(s.noiselimiter && s.noisereduction);
                 Ui.Run(delegate() { Assert.True(main.checkBoxANL.Checked && main.checkBoxNR.Checked); });
 
-                Toggle(main.checkBoxNR);
+                Ui.Toggle(main.checkBoxNR);
                 Ui.WaitFor(delegate() { return !Radio().noisereduction; }, "NR off");
                 Poll();
                 Assert.False(Ui.Run(delegate() { return main.checkBoxNR.Checked; }));
@@ -278,7 +257,7 @@ namespace RadioMonitor.Tests
                     main.trackBarAntAtt.Enabled = true;
                     main.trackBarAntAtt.Value = 10;
                 });
-                Raise(main.trackBarAntAtt, "OnScroll", EventArgs.Empty);
+                Ui.Call(main.trackBarAntAtt, "OnScroll", EventArgs.Empty);
                 Ui.WaitFor(delegate() { return Radio().antatt == "M;10"; }, "the track bar's value");
             });
         }
@@ -316,9 +295,9 @@ namespace RadioMonitor.Tests
                 int level = Ui.Run(delegate() { return main.knobControlSquelch.Value; });
                 Assert.Equal(other.getSquelch(), level);
 
-                Toggle(main.checkBoxMonitor);
+                Ui.Toggle(main.checkBoxMonitor);
                 Ui.WaitFor(delegate() { return other.getSquelch() == 0; }, "squelch open");
-                Toggle(main.checkBoxMonitor);
+                Ui.Toggle(main.checkBoxMonitor);
                 Ui.WaitFor(delegate() { return other.getSquelch() == level; }, "squelch back to the knob's level");
                 Wheel(main.knobControlSquelch, 120);
                 Ui.WaitFor(delegate() { return other.getSquelch() == level + 10; }, "squelch from the knob");
@@ -327,10 +306,10 @@ namespace RadioMonitor.Tests
                 Ui.Run(delegate() { main.knobControlVolume.Value = 70; });
                 Assert.Equal(70, vlc.Volume);
                 Ui.WaitFor(delegate() { return vlc.IsPlaying; }, "audio");
-                Toggle(main.checkBoxMute);
+                Ui.Toggle(main.checkBoxMute);
                 Poll();
                 Assert.False(vlc.IsPlaying);
-                Toggle(main.checkBoxMute);
+                Ui.Toggle(main.checkBoxMute);
                 Assert.True(vlc.IsPlaying);
             });
         }

@@ -26,10 +26,9 @@ namespace RadioMonitor.Tests
         [Fact]
         public void ScanUpFindsTheNextStationAndScanDownOffersToReturnWhenNothingIsFound()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 string id = CurrentSession.getInstance().Id;
                 WebReference.radio other = radio.Client();
                 Tune(main, other, 9410000);
@@ -54,10 +53,9 @@ namespace RadioMonitor.Tests
         [Fact]
         public void AbortStopsARunningScan()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 string id = CurrentSession.getInstance().Id;
                 WebReference.radio other = radio.Client();
                 Tune(main, other, 9410000);
@@ -79,10 +77,9 @@ namespace RadioMonitor.Tests
         [Fact]
         public void AdvancedScanStoresEveryStationInTheScanResultsAndOneIsSavedAsABookmark()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 string id = CurrentSession.getInstance().Id;
                 WebReference.radio other = radio.Client();
                 Bookmarks b = BookmarkTests.OpenPanel(main, "<?xml version=\"1.0\"?>\n<bookmarks />\n");

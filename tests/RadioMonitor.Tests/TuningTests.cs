@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,17 +31,10 @@ namespace RadioMonitor.Tests
                 Ui.Click(main, b);
         }
 
-        private FormRadioMonitor LoggedIn()
-        {
-            FormRadioMonitor main = App.StartMain(radio);
-            App.Login(main, radio, "user", "user");
-            return main;
-        }
-
         [Fact]
         public void KeypadDigitsAndEnterTuneTheRadio()
         {
-            FormRadioMonitor main = LoggedIn();
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
                 Keys(main, "buttonKey7", "buttonKey0", "buttonKey5", "buttonKey0", "buttonKey0", "buttonKey0", "buttonKey0");
@@ -59,7 +51,7 @@ namespace RadioMonitor.Tests
         [Fact]
         public void MegahertzEntryIsSentInHertzByEnterAndByTheEntryTimer()
         {
-            FormRadioMonitor main = LoggedIn();
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
                 Ui.Run(delegate() { main.checkBoxMHz.Checked = true; });
@@ -80,7 +72,7 @@ namespace RadioMonitor.Tests
         [Fact]
         public void CancelLeavesTheRadioUnchanged()
         {
-            FormRadioMonitor main = LoggedIn();
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
                 ulong before = RadioFrequency();
@@ -98,7 +90,7 @@ namespace RadioMonitor.Tests
         [Fact]
         public void UpDownWheelQuickStepAndBackMoveTheRadio()
         {
-            FormRadioMonitor main = LoggedIn();
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
                 radio.Client().setRXFrequency(CurrentSession.getInstance().Id, 7000000);
@@ -111,11 +103,7 @@ namespace RadioMonitor.Tests
                 Ui.Click(main, "buttonDown");
                 WaitTuned(main, 7000000 - step);
 
-                Ui.Run(delegate()
-                {
-                    typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(main.matrixControl1, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120) });
-                });
+                Ui.Call(main.matrixControl1, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
                 WaitTuned(main, 7000000);
                 Ui.WaitFor(delegate() { return !Ui.Get<Timer>(main, "timerEditFrequencyMouseWheel").Enabled; }, "the wheel step to settle");
 
@@ -134,7 +122,7 @@ namespace RadioMonitor.Tests
         [Fact]
         public void TuningStepMovesWithinItsList()
         {
-            FormRadioMonitor main = LoggedIn();
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
                 Ui.Run(delegate()
@@ -162,13 +150,12 @@ namespace RadioMonitor.Tests
         [Fact]
         public void KeyboardReachesTheKeypad()
         {
-            FormRadioMonitor main = LoggedIn();
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                MethodInfo keyPress = typeof(FormRadioMonitor).GetMethod("FormRadioMonitor_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
                 foreach (char c in "9410000\r")
                 {
-                    Ui.Run(delegate() { keyPress.Invoke(main, new object[] { main, new KeyPressEventArgs(c) }); });
+                    Ui.Call(main, "FormRadioMonitor_KeyPress", main, new KeyPressEventArgs(c));
                     Ui.Pause(200);
                 }
                 WaitTuned(main, 9410000);

@@ -169,6 +169,23 @@ namespace RadioMonitor.Tests
         }
 
         /// <summary>
+        /// Calls a method of a window or control, public or not, on the window thread: a handler,
+        /// or what a user's action raises (OnClick, OnMouseWheel, OnKeyDown...).
+        /// </summary>
+        public static void Call(object owner, string method, params object[] args)
+        {
+            Run(delegate() { owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args); });
+        }
+
+        /// <summary>
+        /// Clicks a check box as the user does (it toggles, then raises Click).
+        /// </summary>
+        public static void Toggle(CheckBox box)
+        {
+            Call(box, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>
         /// Lets the window's timers and pending calls run for a while.
         /// </summary>
         public static void Pause(int ms)

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,19 +14,6 @@ namespace RadioMonitor.Tests
         public WindowTests(RadioServerFixture radio)
         {
             this.radio = radio;
-        }
-
-        /// <summary>
-        /// Clicks a check box as the user does (it toggles, then raises Click).
-        /// </summary>
-        private static void Toggle(CheckBox box)
-        {
-            Ui.Run(delegate() { typeof(CheckBox).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty }); });
-        }
-
-        private static void Call(object owner, string handler, params object[] args)
-        {
-            Ui.Run(delegate() { owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args); });
         }
 
         [Fact]
@@ -106,10 +92,9 @@ namespace RadioMonitor.Tests
         [Fact]
         public void UserChangesHisPasswordAndLogsInWithTheNewOneOnly()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 Ui.Click(main, "buttonAdmin", false);
                 Form cp = Ui.WaitForm("ChangePassword");
                 Ui.Run(delegate()
@@ -199,16 +184,15 @@ namespace RadioMonitor.Tests
         [Fact]
         public void PerseusPanelStepsTheSpanAndSendsItsCommands()
         {
-            FormRadioMonitor main = App.StartMain(radio);
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                App.Login(main, radio, "user", "user");
                 string id = CurrentSession.getInstance().Id;
                 WebReference.radio other = radio.Client();
                 PerseusRemote pr = main.perseusRemote;
                 Label span = Ui.Get<Label>(pr, "labelSpan");
                 Assert.True(Ui.Run(delegate() { return main.checkBoxPerseusRemote.Enabled; }));
-                Toggle(main.checkBoxPerseusRemote);
+                Ui.Toggle(main.checkBoxPerseusRemote);
                 Ui.WaitFor(delegate() { return pr.Visible && span.Text == other.perseusRemoteGet(id, "span") + " kHz"; }, "the span");
 
                 string before = other.perseusRemoteGet(id, "span");
@@ -231,7 +215,7 @@ namespace RadioMonitor.Tests
                         && other.perseusRemoteGet(id, "reflevel") == (int.Parse(level) + 10).ToString();
                 }, "the panel's commands");
 
-                Toggle(main.checkBoxPerseusRemote);
+                Ui.Toggle(main.checkBoxPerseusRemote);
                 Assert.False(Ui.Run(delegate() { return pr.Visible; }));
             }
             finally
@@ -254,7 +238,7 @@ namespace RadioMonitor.Tests
                 App.Login(main, radio, "user", "user");
                 string id = CurrentSession.getInstance().Id;
                 WebReference.radio other = radio.Client();
-                Toggle(Ui.Get<CheckBox>(main, "checkBoxSpectrum"));
+                Ui.Toggle(Ui.Get<CheckBox>(main, "checkBoxSpectrum"));
                 Process viewer = Ui.Get<Process>(main, "p");
                 Assert.False(viewer.WaitForExit(3000), "the viewer ended");
                 Assert.Contains("host=127.0.0.1\r\n", File.ReadAllText(Path.Combine("vnc", "Guest.vnc")));
@@ -276,7 +260,7 @@ namespace RadioMonitor.Tests
                 });
                 Assert.Equal(tuned, other.getStatus(id).frequency);
 
-                Toggle(Ui.Get<CheckBox>(main, "checkBoxSpectrum"));
+                Ui.Toggle(Ui.Get<CheckBox>(main, "checkBoxSpectrum"));
                 Assert.True(viewer.WaitForExit(5000), "the viewer was not closed");
                 Assert.False(Ui.Run(delegate() { return main.buttonRFSpanUp.Enabled; }));
             }
@@ -300,7 +284,7 @@ namespace RadioMonitor.Tests
             try
             {
                 NotifyIcon icon = Ui.Get<NotifyIcon>(main, "notifyIcon1");
-                Call(main, "notifyIcon1_MouseDoubleClick", null, null);
+                Ui.Call(main, "notifyIcon1_MouseDoubleClick", null, null);
                 Ui.Run(delegate()
                 {
                     Assert.False(main.Visible);
