@@ -48,7 +48,7 @@ namespace RadioMonitor
         /// <summary>
         /// Makes the given frequency, kept within minFrequency..maxFrequency, the pending one: it
         /// is shown at once and sent by the caller's edit timer, which takes over from a pending
-        /// wheel step.
+        /// wheel step or typed entry.
         /// </summary>
         private void setFrequency(ulong frequency)
         {
@@ -57,11 +57,12 @@ namespace RadioMonitor
                 frequency = minFrequency;
             if (frequency > maxFrequency)
                 frequency = maxFrequency;
-            if (!timerEditFrequencyButtonsUpDown.Enabled && !timerEditFrequencyMouseWheel.Enabled)
+            if (!timerEditFrequencyButtonsUpDown.Enabled && !timerEditFrequencyMouseWheel.Enabled && !timerEditFrequencyInsertDigits.Enabled)
             {
                 preInputFrequency = currentFrequency;
                 preInputScaleIndex = currentScaleIndex;
             }
+            timerEditFrequencyInsertDigits.Stop();
             inputFrequency = frequency.ToString();
             DisplayFrequency = inputFrequency;
             panelDisplayMiddle.BackColor = (Color)colorList[currentColor * 3 + 1];
@@ -86,6 +87,8 @@ namespace RadioMonitor
         /// </summary>
         private void insertDigit(string digit)
         {
+            if (digit.Equals(".") && !checkBoxMHz.Checked)
+                return;
             if (!timerEditFrequencyInsertDigits.Enabled)
             {
                 timerPolling.Stop();
@@ -97,7 +100,7 @@ namespace RadioMonitor
             }
             if (digit.Equals("."))
             {
-                if (!checkBoxMHz.Checked || inputFrequency.Contains("."))
+                if (inputFrequency.Contains("."))
                     return;
                 if (inputFrequency.Equals(""))
                     digit = "0.";

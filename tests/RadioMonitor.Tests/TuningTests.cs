@@ -119,6 +119,54 @@ namespace RadioMonitor.Tests
             }
         }
 
+        /// <summary>
+        /// The display follows a frequency that a second client sets: polling runs.
+        /// </summary>
+        private void AssertFollowsTheRadio(FormRadioMonitor main, ulong hz)
+        {
+            Assert.True(Ui.Run(delegate() { return Ui.Get<Timer>(main, "timerPolling").Enabled && main.Visible; }), "polling runs");
+            radio.Client().setRXFrequency(CurrentSession.getInstance().Id, hz);
+            WaitTuned(main, hz);
+        }
+
+        [Fact]
+        public void AStepTakesOverTypedDigits()
+        {
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
+            try
+            {
+                radio.Client().setRXFrequency(CurrentSession.getInstance().Id, 7000000);
+                WaitTuned(main, 7000000);
+                ulong step = Ui.Run(delegate() { return ulong.Parse(main.currentTuningStep[main.currentTuningStepIndex * 2].ToString()); });
+                Keys(main, "buttonKey7", "buttonUp");
+                WaitTuned(main, 7000000 + step);
+                // past the entry timer
+                Ui.Pause(5500);
+                Assert.Equal(7000000 + step, RadioFrequency());
+                AssertFollowsTheRadio(main, 7100000);
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void ARefusedDotChangesNothing()
+        {
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
+            try
+            {
+                Keys(main, "buttonKeyDot");
+                Assert.False(Ui.Get<Timer>(main, "timerEditFrequencyInsertDigits").Enabled);
+                AssertFollowsTheRadio(main, 7200000);
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+
         [Fact]
         public void TuningStepMovesWithinItsList()
         {

@@ -57,7 +57,7 @@ namespace RadioMonitor.Tests
         {
             T result = default(T);
             Exception error = null;
-            Host().Invoke((Action)delegate()
+            IAsyncResult call = Host().BeginInvoke((Action)delegate()
             {
                 try
                 {
@@ -68,6 +68,8 @@ namespace RadioMonitor.Tests
                     error = e is TargetInvocationException ? e.InnerException : e;
                 }
             });
+            // a window thread stopped by an exception left in a timer never answers
+            Assert.True(call.AsyncWaitHandle.WaitOne(60000), "the window thread answers; it failed: " + failure);
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
             return result;
