@@ -57,7 +57,7 @@ namespace RadioMonitor.Tests
         {
             T result = default(T);
             Exception error = null;
-            IAsyncResult call = Host().BeginInvoke((Action)delegate()
+            Action call = delegate()
             {
                 try
                 {
@@ -67,9 +67,12 @@ namespace RadioMonitor.Tests
                 {
                     error = e is TargetInvocationException ? e.InnerException : e;
                 }
-            });
+            };
             // a window thread stopped by an exception left in a timer never answers
-            Assert.True(call.AsyncWaitHandle.WaitOne(60000), "the window thread answers; it failed: " + failure);
+            if (Host().InvokeRequired)
+                Assert.True(Host().BeginInvoke(call).AsyncWaitHandle.WaitOne(60000), "the window thread answers; it failed: " + failure);
+            else
+                call();
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
             return result;
