@@ -110,7 +110,7 @@ namespace RadioMonitor
             if (checkBoxMHz.Checked)
             {
                 currentScaleIndex = 2;
-                DisplayFrequency = ((ulong)(Double.Parse(inputFrequency, CultureInfo.InvariantCulture) * 1000000.00)).ToString();
+                DisplayFrequency = typedMHzInHz();
             }
             else
             {
@@ -120,6 +120,14 @@ namespace RadioMonitor
             panelDisplayMiddle.BackColor = (Color)colorList[currentColor * 3 + 1];
             timerEditFrequencyInsertDigits.Stop();
             timerEditFrequencyInsertDigits.Start();
+        }
+
+        /// <summary>
+        /// The number being typed, read as MHz, in Hz digits.
+        /// </summary>
+        private string typedMHzInHz()
+        {
+            return ((ulong)(Double.Parse(inputFrequency, CultureInfo.InvariantCulture) * 1000000.00)).ToString();
         }
 
         private void buttonKey0_Click(object sender, EventArgs e)

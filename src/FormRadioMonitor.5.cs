@@ -483,7 +483,7 @@ namespace RadioMonitor
                 timerEditFrequencyInsertDigits.Stop();
                 // A number typed with MHz checked is sent in Hz.
                 if (checkBoxMHz.Checked)
-                    inputFrequency = ((ulong)(Double.Parse(inputFrequency, System.Globalization.CultureInfo.InvariantCulture) * 1000000.00)).ToString();
+                    inputFrequency = typedMHzInHz();
             }
             // This commits the typed digits by running the up/down commit directly. It must run
             // before inputFrequency is cleared, because the commit parses it.

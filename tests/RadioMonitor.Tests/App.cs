@@ -81,6 +81,21 @@ namespace RadioMonitor.Tests
             return fs;
         }
 
+        /// <summary>
+        /// Loads the saved session at the given index of the dialog's list and logs in with it.
+        /// </summary>
+        public static void LoginSaved(FormRadioMonitor main, int index)
+        {
+            FormSessions fs = OpenSessions(main);
+            Ui.Run(delegate()
+            {
+                Ui.Get<ListView>(fs, "listViewSessions").Items[index].Selected = true;
+            });
+            Ui.Click(fs, "buttonLoad");
+            Ui.Click(fs, "buttonLogin", false);
+            Ui.WaitFor(delegate() { return main.buttonLogout.Visible && main.timerPolling.Enabled; }, "login");
+        }
+
         public static void Login(FormRadioMonitor main, RadioServerFixture radio, string user, string password)
         {
             BeginLogin(main, radio.Url, user, password);

@@ -21,14 +21,7 @@ namespace RadioMonitor.Tests
             FormRadioMonitor main = App.StartMain(radio);
             try
             {
-                FormSessions fs = App.OpenSessions(main);
-                Ui.Run(delegate()
-                {
-                    Ui.Get<ListView>(fs, "listViewSessions").Items[0].Selected = true;
-                });
-                Ui.Click(fs, "buttonLoad");
-                Ui.Click(fs, "buttonLogin", false);
-                Ui.WaitFor(delegate() { return main.buttonLogout.Visible && main.timerPolling.Enabled; }, "login");
+                App.LoginSaved(main, 0);
 
                 CurrentSession session = CurrentSession.getInstance();
                 WebReference.radio other = radio.Client();
@@ -63,14 +56,7 @@ namespace RadioMonitor.Tests
             FormRadioMonitor main = App.StartMain(radio);
             try
             {
-                FormSessions fs = App.OpenSessions(main);
-                Ui.Run(delegate()
-                {
-                    Ui.Get<ListView>(fs, "listViewSessions").Items[1].Selected = true;
-                });
-                Ui.Click(fs, "buttonLoad");
-                Ui.Click(fs, "buttonLogin", false);
-                Ui.WaitFor(delegate() { return main.buttonLogout.Visible && main.timerPolling.Enabled; }, "guest login");
+                App.LoginSaved(main, 1);
                 Ui.WaitFor(delegate() { return main.matrixControl1.Text.EndsWith(" Hz"); }, "the display");
                 Ui.Run(delegate()
                 {

@@ -25,6 +25,17 @@ namespace RadioMonitor.Tests
             Ui.WaitFor(delegate() { return main.matrixControl1.Text.Contains(App.Shown(hz)); }, "the display at " + hz);
         }
 
+        /// <summary>
+        /// Has a second client tune the radio to 7 MHz, waits for the display, and returns the
+        /// window's tuning step in Hz.
+        /// </summary>
+        private ulong TuneTo7MHz(FormRadioMonitor main)
+        {
+            radio.Client().setRXFrequency(CurrentSession.getInstance().Id, 7000000);
+            WaitTuned(main, 7000000);
+            return Ui.Run(delegate() { return ulong.Parse(main.currentTuningStep[main.currentTuningStepIndex * 2].ToString()); });
+        }
+
         private void Keys(FormRadioMonitor main, params string[] buttons)
         {
             foreach (string b in buttons)
@@ -93,9 +104,7 @@ namespace RadioMonitor.Tests
             FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                radio.Client().setRXFrequency(CurrentSession.getInstance().Id, 7000000);
-                WaitTuned(main, 7000000);
-                ulong step = Ui.Run(delegate() { return ulong.Parse(main.currentTuningStep[main.currentTuningStepIndex * 2].ToString()); });
+                ulong step = TuneTo7MHz(main);
 
                 Ui.Click(main, "buttonUp");
                 WaitTuned(main, 7000000 + step);
@@ -135,9 +144,7 @@ namespace RadioMonitor.Tests
             FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
             try
             {
-                radio.Client().setRXFrequency(CurrentSession.getInstance().Id, 7000000);
-                WaitTuned(main, 7000000);
-                ulong step = Ui.Run(delegate() { return ulong.Parse(main.currentTuningStep[main.currentTuningStepIndex * 2].ToString()); });
+                ulong step = TuneTo7MHz(main);
                 Keys(main, "buttonKey7", "buttonUp");
                 WaitTuned(main, 7000000 + step);
                 // past the entry timer
