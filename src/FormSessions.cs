@@ -143,7 +143,7 @@ namespace RadioMonitor
         {
             if (textBoxSessionName.Text.Equals("")||
                 textBoxUrl.Text.Equals("")||
-                textBoxUserName.Text.Equals("")
+                (textBoxUserName.Text.Equals("") && !checkBoxGuest.Checked)
                 )
             {
                 MessageBox.Show(this, "Specificare il nome della sessione, l'URL del Web Service ed il nome utente.");
@@ -526,23 +526,23 @@ namespace RadioMonitor
                                     (Owner as FormRadioMonitor).radioButtonModeStd.Enabled = true;
 
                                     string[] modes = currentSession.RadioInfo.RXModes.Split(';');
-                                    if (currentSession.RadioInfo.RXModes.Contains("FM") || currentSession.RadioInfo.RXModes.Contains("NFM"))
+                                    if (modes.Contains("FM") || modes.Contains("NFM"))
                                         (Owner as FormRadioMonitor).radioButtonNFM.Enabled = true;
-                                    if (currentSession.RadioInfo.RXModes.Contains("WFM"))
+                                    if (modes.Contains("WFM"))
                                         (Owner as FormRadioMonitor).radioButtonWFM.Enabled = true;
-                                    if (currentSession.RadioInfo.RXModes.Contains("AM"))
+                                    if (modes.Contains("AM"))
                                         (Owner as FormRadioMonitor).radioButtonAM.Enabled = true;
-                                    if (currentSession.RadioInfo.RXModes.Contains("AMs") || currentSession.RadioInfo.RXModes.Contains("sAM"))
+                                    if (modes.Contains("AMs") || modes.Contains("sAM"))
                                         (Owner as FormRadioMonitor).radioButtonAMs.Enabled = true;
-                                    if (currentSession.RadioInfo.RXModes.Contains("SSB"))
+                                    if (modes.Contains("SSB"))
                                         (Owner as FormRadioMonitor).radioButtonSSB.Enabled = true;
-                                    if (currentSession.RadioInfo.RXModes.Contains("LSB"))
+                                    if (modes.Contains("LSB"))
                                         (Owner as FormRadioMonitor).radioButtonLSB.Enabled = true;
-                                    if (currentSession.RadioInfo.RXModes.Contains("USB"))
+                                    if (modes.Contains("USB"))
                                         (Owner as FormRadioMonitor).radioButtonUSB.Enabled = true;
-                                    if (currentSession.RadioInfo.RXModes.Contains("CW"))
+                                    if (modes.Contains("CW"))
                                         (Owner as FormRadioMonitor).radioButtonCW.Enabled = true;
-                                    if (currentSession.RadioInfo.RXModes.Contains("DRM") || currentSession.RadioInfo.RXModes.Contains("RAW"))
+                                    if (modes.Contains("DRM") || modes.Contains("RAW"))
                                         (Owner as FormRadioMonitor).radioButtonModeDIGI1.Enabled = true;
                                 }
 
