@@ -228,39 +228,38 @@ namespace RadioMonitor {
         {
             CurrentSession cs = CurrentSession.getInstance();
             WSClient ws = WSClient.getInstance();
-            //dal momento che il risultato è il relativo al primo segnale trovato
-            //aggiungo uno al numero di scansioni per contare anche l'ultima
+            // Passes that found a signal, reported after the loop.
             int scanCounter = 0; 
-            // Status is read once before the loop. Every pass and every stored result uses this
-            // mode, attenuation and bandwidth, even if the receiver changes during the scan.
-            Status currentStatus = ws.ws.getStatus(cs.Id);
-            bool stopScan = false;
-            ulong currentScanBegin = ulong.Parse(rmFrequencyTextBoxBegin.Frequency);
-            ulong currentScanEnd = ulong.Parse(rmFrequencyTextBoxEnd.Frequency);
-
-            // The step is read from the owner's table at twice the selected index. It is used in
-            // the same units as the frequencies; saveScanResult divides it by 1000 to show KHz.
-            double step = double.Parse(((FormRadioMonitor)Owner).currentTuningStep[((FormRadioMonitor)Owner).currentTuningStepIndex * 2].ToString());
-
-            // An empty range has no direction to scan in. The method returns before the scan
-            // indicator is switched on, but it still restores the buttons.
-            if (currentScanBegin == currentScanEnd)
-            {
-                MessageBox.Show(this, "Start Frequency and End Frequency must be different!\n\n Please choose a valid frequency range", "Frequency Range Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.setButtonOkEnabled(true);
-                this.setScanActive(false);
-                this.DialogResult = DialogResult.OK;
-                return;
-            }              
-            if (currentScanBegin > currentScanEnd)
-            {
-                // With a descending range the step is negated, so scanResult + step moves toward
-                // the end frequency.
-                step = -1.0 * step;
-            }
-                
             try
             {
+                // Status is read once before the loop. Every pass and every stored result uses this
+                // mode, attenuation and bandwidth, even if the receiver changes during the scan.
+                Status currentStatus = ws.ws.getStatus(cs.Id);
+                bool stopScan = false;
+                ulong currentScanBegin = ulong.Parse(rmFrequencyTextBoxBegin.Frequency);
+                ulong currentScanEnd = ulong.Parse(rmFrequencyTextBoxEnd.Frequency);
+
+                // The step is read from the owner's table at twice the selected index. It is used in
+                // the same units as the frequencies; saveScanResult divides it by 1000 to show KHz.
+                double step = double.Parse(((FormRadioMonitor)Owner).currentTuningStep[((FormRadioMonitor)Owner).currentTuningStepIndex * 2].ToString());
+
+                // An empty range has no direction to scan in. The method returns before the scan
+                // indicator is switched on, but it still restores the buttons.
+                if (currentScanBegin == currentScanEnd)
+                {
+                    MessageBox.Show(this, "Start Frequency and End Frequency must be different!\n\n Please choose a valid frequency range", "Frequency Range Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.setButtonOkEnabled(true);
+                    this.setScanActive(false);
+                    this.DialogResult = DialogResult.OK;
+                    return;
+                }              
+                if (currentScanBegin > currentScanEnd)
+                {
+                    // With a descending range the step is negated, so scanResult + step moves toward
+                    // the end frequency.
+                    step = -1.0 * step;
+                }
+                
                 //aggiorno l'indicatore di scansione in corso
                 this.setScanActive(true);
 
@@ -323,7 +322,7 @@ namespace RadioMonitor {
                             }
                             else if (this.radioButtonAutoStoreAsk.Checked)
                             {
-                                DialogResult dr = MessageBox.Show(this, "New signal found at " + this.scanResult.ToString("{0:0.0,000}") + " KHz\nSave the new frequency as bookmark?", "Save Frequency", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                                DialogResult dr = MessageBox.Show(this, "New signal found at " + this.scanResult.ToString("0,0,.000") + " KHz\nSave the new frequency as bookmark?", "Save Frequency", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                                 if (dr == System.Windows.Forms.DialogResult.Yes)
                                 {
                                     saveScanResult(this.scanResult, currentStatus, step);
@@ -346,22 +345,24 @@ namespace RadioMonitor {
                         //task nel caso in cui l'autoSuspend sia settato true, se invece è false la prossima scansione sarà lanciata ugualmente per cercare
                         //il prossimo segnale ma sarà mostrato in modo non sincrono al precedente
                         currentScanBegin = (ulong)(this.scanResult + step);
-                        // Counts every pass. The summary after the loop reports one less, so the
-                        // final pass that ends the range with no signal is not counted as a
-                        // station.
-                        scanCounter++;
+                        // Counts only the passes that found a signal.
+                        if (this.scanResult != 0)
+                            scanCounter++;
                     }
                     catch (SoapHeaderException wse)
                     {
-                        // Only a scan already running on the receiver ends the loop here. Any
-                        // other SOAP header error leaves stopScan false and currentScanBegin
-                        // unchanged, so the same pass is sent again.
+                        // A scan already running on the receiver has its own message; any other
+                        // SOAP header error is shown as it is. Either ends the loop.
                         if (wse.Message.Equals("ERROR__SCAN_IN_PROGRESS"))
                         {
                             // La radio è già impegnata in un'altra operazione di scansione.\n\n Per interrompere la scansione in corso, premere l'apposito bottone."
                             MessageBox.Show(this, "Impossibile eseguire l'operazione richiesta.\nLa radio è già impegnata in un'altra operazione di scansione.\n\n Per interrompere la scansione in corso, premere l'apposito bottone", "Warnig", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            stopScan = true;
                         }
+                        else
+                        {
+                            MessageBox.Show(wse.Message);
+                        }
+                        stopScan = true;
                     }
                 }
             }
@@ -370,6 +371,16 @@ namespace RadioMonitor {
                 // A network failure ends the whole scan, not just the current pass.
                 MessageBox.Show(this, "Network Error\n\nDetails: " + e.Message);
             }
+            catch (SoapHeaderException wse)
+            {
+                // The status read before the loop was refused, for example after the session ended.
+                MessageBox.Show(wse.Message);
+            }
+            catch (FormatException)
+            {
+                // A Begin or End box left empty.
+                MessageBox.Show(this, "Please choose a valid frequency range", "Frequency Range Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             //riabilito i comandi e lascio disabilitato il bottone di abort
             this.setButtonOkEnabled(true);
@@ -377,8 +388,8 @@ namespace RadioMonitor {
             this.setScanActive(false);
 
             //mostro un messaggio indicante il numero di segnali trovati durante la scansione
-            if(scanCounter > 1)
-                MessageBox.Show((scanCounter - 1) + " stations found!");
+            if(scanCounter > 0)
+                MessageBox.Show(scanCounter + " stations found!");
 
             this.DialogResult = DialogResult.OK;
         }
@@ -408,10 +419,14 @@ namespace RadioMonitor {
                     catch (SoapHeaderException e)
                     {
                         // Polls every 100 ms while the service is still scanning. Any other SOAP
-                        // header error loops again at once, without sleeping.
+                        // header error ends polling with no result, as below.
                         if (e.Message.Equals("ERROR__SCAN_IN_PROGRESS"))
                         {
                             Thread.Sleep(100);
+                        }
+                        else
+                        {
+                            throw;
                         }
                     }
                 }
@@ -470,7 +485,7 @@ namespace RadioMonitor {
                 sr.IfBw = ((int)_status.bandwidth).ToString() + " KHz";
                 sr.Mode = _status.rxmode.ToString();
                 // Integer division truncates, for example a step of 12500 is shown as "12 KHz".
-                sr.Step = ((int)(_step/1000)).ToString() + " KHz";
+                sr.Step = ((int)(Math.Abs(_step)/1000)).ToString() + " KHz";
 
                 ((FormRadioMonitor)this.Owner).bookmarks.scanResultList.Add(sr);
                 //forzo il refresh della lista dei segnali trovati

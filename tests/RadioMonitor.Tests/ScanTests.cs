@@ -124,6 +124,14 @@ namespace RadioMonitor.Tests
                 Assert.Contains("<name>Found</name>", File.ReadAllText("Bookmarks.xml"));
                 Assert.Contains("<frequency>9410000</frequency>", File.ReadAllText("Bookmarks.xml"));
 
+                // Ask shows the station found in KHz
+                Ui.Run(delegate() { Ui.Get<Control>(sa, "rmFrequencyTextBoxEnd").Text = "7000"; });
+                Ui.Click(sa, "radioButtonAutoStoreAsk");
+                Ui.Click(sa, "buttonOK");
+                Assert.Contains("New signal found at 6,070.000 KHz", Ui.Answer(DialogResult.No));
+                Ui.Answer(DialogResult.OK);
+                Ui.WaitFor(delegate() { return sa.buttonOK.Enabled; }, "START again");
+
                 // Close during a scan aborts it
                 Ui.Click(sa, "buttonOK");
                 Ui.WaitFor(delegate() { return other.getStatus(id).stato == 1; }, "the scan");
@@ -139,6 +147,69 @@ namespace RadioMonitor.Tests
                 Properties.Settings.Default.ScanFrequencyEnd = 108000000;
                 Ui.Run(delegate() { main.checkBoxBookmarks.Checked = false; });
                 App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void AdvancedScanEndsWithAMessageWhenTheRadioRefusesOrCannotBeReached()
+        {
+            RadioServerFixture own = new RadioServerFixture();
+            FormRadioMonitor main = null;
+            try
+            {
+                main = App.StartLoggedIn(own, "user", "user");
+                string id = CurrentSession.getInstance().Id;
+                WebReference.radio other = own.Client();
+                Ui.Click(main, "buttonScanAdvanced");
+                FormScanAdvanced sa = main.scanAdvanced;
+                Action<string> start = delegate(string end)
+                {
+                    Ui.Run(delegate()
+                    {
+                        Ui.Get<Control>(sa, "rmFrequencyTextBoxBegin").Text = "5000";
+                        Ui.Get<Control>(sa, "rmFrequencyTextBoxEnd").Text = end;
+                    });
+                    Ui.Click(sa, "buttonOK");
+                };
+
+                // an End beyond the radio's range is refused once
+                start("4000000");
+                Assert.Contains("BADREQUEST", Ui.Answer(DialogResult.OK));
+                Ui.WaitFor(delegate() { return sa.buttonOK.Enabled; }, "START again");
+
+                // a scan dropped on the radio ends polling; the radio goes back to where the pass began
+                start("15000");
+                Ui.WaitFor(delegate() { return other.getStatus(id).stato == 1; }, "the scan");
+                other.abortScanFreq(id);
+                Ui.WaitFor(delegate() { return sa.buttonOK.Enabled; }, "START again");
+                Assert.Equal(5000000UL, other.getStatus(id).frequency);
+
+                // an empty box
+                start("");
+                Assert.Contains("Please choose a valid frequency range", Ui.Answer(DialogResult.OK));
+                Ui.WaitFor(delegate() { return sa.buttonOK.Enabled; }, "START again");
+
+                // the status request refused after the session ended
+                Ui.Run(delegate() { main.buttonLogout_Click(null, null); });
+                start("15000");
+                Assert.Contains("AUTHENTICATION_ERROR", Ui.Answer(DialogResult.OK));
+                Ui.WaitFor(delegate() { return sa.buttonOK.Enabled; }, "START again");
+
+                // the radio server unreachable
+                own.Dispose();
+                own = null;
+                start("15000");
+                Assert.Contains("Network Error", Ui.Answer(DialogResult.OK));
+                Ui.WaitFor(delegate() { return sa.buttonOK.Enabled; }, "START again");
+            }
+            finally
+            {
+                Properties.Settings.Default.ScanFrequencyBegin = 88000000;
+                Properties.Settings.Default.ScanFrequencyEnd = 108000000;
+                if (main != null)
+                    App.Close(main);
+                if (own != null)
+                    own.Dispose();
             }
         }
     }
