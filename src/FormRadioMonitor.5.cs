@@ -669,13 +669,22 @@ namespace RadioMonitor
                     // The timer is stopped before the modal dialog, because a Forms timer keeps
                     // ticking inside the dialog's message loop.
                     timerPolling.Stop();
-                    MessageBox.Show(this, 
+                    // Yes logs out; No polls again and asks again after as many failures.
+                    if (MessageBox.Show(this, 
                             "The system was unable to connect to the server for at least " + consecutiveConnectionErrors +
                             " times.\nPlease ensure that the network is connected and the server is running.\n\n" +
                                   ex.Message + 
                                   "\n\nDo you want to log-out from the server?\n",
                             "Connection Error",
-                            MessageBoxButtons.RetryCancel, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                    {
+                        buttonLogout_Click(null, null);
+                    }
+                    else
+                    {
+                        consecutiveConnectionErrors = 0;
+                        timerPolling.Start();
+                    }
                 }
             }
             catch (global::System.Web.Services.Protocols.SoapHeaderException ex)

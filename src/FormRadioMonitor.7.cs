@@ -613,13 +613,11 @@ namespace RadioMonitor
                 wsClient.ws.setIFBandwidthAsync(currentSession.Id, double.Parse(quickMemRadioStations[quickMemIndex].IfBw), DateTime.Now.Ticks + rand.Next(0, 1000000));
                 currentIfBandwidth = double.Parse(quickMemRadioStations[quickMemIndex].IfBw);
                 currentIfBandwidthIndex = 0;
-                // The bandwidth and index are then replaced by the first IfBandwidthValues entry
-                // in the range 15.0 to 50.0 (below 50), whatever the slot held. For example,
-                // {"6","12","20","30"} gives index 2 and 20. If no entry is in range, the index
-                // ends at Count and the slot's value stays.
+                // The index then moves to the IfBandwidthValues entry equal to the slot's bandwidth.
+                // For example, {"6","12","20","30"} and 20 give index 2. If no entry is equal, the
+                // index ends at Count and the slot's value stays.
                 while (currentIfBandwidthIndex < currentSession.IfBandwidthValues.Count &&
-                	(double.Parse(currentSession.IfBandwidthValues[currentIfBandwidthIndex]) < 15.0 ||
-                	 double.Parse(currentSession.IfBandwidthValues[currentIfBandwidthIndex]) >= 50.0))
+                	double.Parse(currentSession.IfBandwidthValues[currentIfBandwidthIndex]) != currentIfBandwidth)
                 {
                 	currentIfBandwidthIndex++;
                 }
@@ -811,6 +809,7 @@ namespace RadioMonitor
         void panelQuickMem2_MouseEnter(object sender, EventArgs e)
         {
             Console.WriteLine("panelQuickMem2 MouseEnter");
+            panelQuickMem2.MouseWheel -= new MouseEventHandler(panelQuickMem2_MouseWheel);
             panelQuickMem2.MouseWheel += new MouseEventHandler(panelQuickMem2_MouseWheel);
             // Focus is taken so that wheel messages reach the panel. Leaving hands focus back to
             // matrixControl1.

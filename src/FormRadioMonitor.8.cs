@@ -28,21 +28,7 @@ using System.Management;
                         timerAntiAutoRepeat.Stop();
                         switch (e.KeyChar)
                         {
-                            // 37 to 40 equal the Keys values of Left, Up, Right and Down: Up and
-                            // Right step up, Left and Down step down. 187, 189, 190 and 188
-                            // likewise equal Oemplus, OemMinus, OemPeriod and Oemcomma.
-                            case (char)38: //&
-                                buttonUp_Click(null, null);
-                                break;
-                            case (char)40: //(
-                                buttonDown_Click(null, null);
-                                break;
-                            case (char)37: //%
-                                buttonDown_Click(null, null);
-                                break;
-                            case (char)39: //'
-                                buttonUp_Click(null, null);
-                                break;
+                            // The arrow keys bring no character: ProcessDialogKey takes them.
                             case (char)13:
                                 buttonKeyEnter_Click(null, null);
                                 break;
@@ -74,10 +60,10 @@ using System.Management;
                                     this.checkBoxMHz.Checked = false;
                                 else this.checkBoxMHz.Checked = true;
                                 break;
-                            case (char)187: //»
+                            case '+':
                                 buttonTsUp_Click(null, null);
                                 break;
-                            case (char)189: //½
+                            case '-':
                                 buttonTsDown_Click(null, null);
                                 break;
                             case 'k':
@@ -150,8 +136,8 @@ using System.Management;
                                 break;
                             case 'n':
                                 buttonKeyDot_Click(null, null); break;
-                            case (char)190: buttonKeyDot_Click(null, null); break; //>.
-                            case (char)188: buttonKeyDot_Click(null, null); break; //<,
+                            case '.': buttonKeyDot_Click(null, null); break;
+                            case ',': buttonKeyDot_Click(null, null); break;
                         } // switch char
 
                         timerAntiAutoRepeat.Start();
@@ -160,13 +146,39 @@ using System.Management;
             } // if login == true
         }
 
+        /// <summary>
+        /// The arrow keys, which the form would otherwise take to move the focus: on the same
+        /// terms as the keys in KeyPress, Up and Right step up, Left and Down step down.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            CurrentSession cs = CurrentSession.getInstance();
+            if (this.buttonLogout.Visible == true && cs != null && cs.Id != null && cs.Id.Equals("") == false && cs.AccessLevel.Equals("guest") == false && timerAntiAutoRepeat.Enabled == false)
+            {
+                switch (keyData & Keys.KeyCode)
+                {
+                    case Keys.Up:
+                    case Keys.Right:
+                        buttonUp_Click(null, null);
+                        timerAntiAutoRepeat.Start();
+                        return true;
+                    case Keys.Left:
+                    case Keys.Down:
+                        buttonDown_Click(null, null);
+                        timerAntiAutoRepeat.Start();
+                        return true;
+                }
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
         private void FormRadioMonitor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // _keyHeld makes auto-repeated KeyDown events for a held Shift or Ctrl change the step
-            // only once. It is set by any key and cleared only in KeyUp.
+            // only once. It is set by Shift or Ctrl and cleared only by their KeyUp.
             if (this.buttonLogout.Visible == true && _keyHeld == false)
             {
-                _keyHeld = true;
+                _keyHeld = e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.ControlKey;
                 if (timerAntiAutoRepeat.Enabled == true)
                 {
 
@@ -231,7 +243,8 @@ using System.Management;
 
             }
             // Cleared even when logged out, so the next KeyDown is accepted.
-            _keyHeld = false;
+            if (e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.ControlKey)
+                _keyHeld = false;
         }
         #endregion
 

@@ -274,6 +274,9 @@ namespace RadioMonitor.Tests
                 {
                     Ui.Call(main.buttonMem1, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                     Ui.Call(main.buttonMem1, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    // the window keeps the slot's bandwidth, at its place in the list
+                    Assert.Equal(9.0, Ui.Get<double>(main, "currentIfBandwidth"));
+                    Assert.Equal("9", CurrentSession.getInstance().IfBandwidthValues[Ui.Get<int>(main, "currentIfBandwidthIndex")]);
                 });
                 Ui.WaitFor(delegate() { return other.getStatus(id).antinput == 1; }, "the recall");
                 WebReference.Status st = other.getStatus(id);
@@ -296,6 +299,32 @@ namespace RadioMonitor.Tests
             finally
             {
                 Properties.Settings.Default.QuickMemory1 = "";
+                App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheWheelScrollsTheQuickMemoryListOneRowANotch()
+        {
+            FormRadioMonitor main = App.StartMain(radio);
+            try
+            {
+                Control panel = Ui.Get<Control>(main, "panelQuickMem2");
+                Ui.Run(delegate()
+                {
+                    int top = main.buttonM1.Top;
+                    for (int i = 0; i < 3; i++)
+                    {
+                        Ui.Call(panel, "OnMouseEnter", EventArgs.Empty);
+                        Ui.Call(panel, "OnMouseLeave", EventArgs.Empty);
+                    }
+                    Ui.Call(panel, "OnMouseEnter", EventArgs.Empty);
+                    Ui.Call(panel, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+                    Assert.Equal(top - 30, main.buttonM1.Top);
+                });
+            }
+            finally
+            {
                 App.Close(main);
             }
         }

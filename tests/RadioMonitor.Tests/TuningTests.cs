@@ -214,6 +214,69 @@ namespace RadioMonitor.Tests
                     Ui.Pause(200);
                 }
                 WaitTuned(main, 9410000);
+
+                // M toggles MHz, and the period key is the decimal point
+                foreach (char c in "M7.05\rM")
+                {
+                    Ui.Call(main, "FormRadioMonitor_KeyPress", main, new KeyPressEventArgs(c));
+                    Ui.Pause(200);
+                }
+                WaitTuned(main, 7050000);
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void ArrowKeysStepAndPunctuationDoesNot()
+        {
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
+            try
+            {
+                ulong step = TuneTo7MHz(main);
+                foreach (char c in "&'")
+                {
+                    Ui.Call(main, "FormRadioMonitor_KeyPress", main, new KeyPressEventArgs(c));
+                    Ui.Pause(200);
+                }
+                Ui.Pause(500);
+                Assert.Equal(7000000UL, RadioFrequency());
+
+                // the key as the focused display receives it
+                Ui.Run(delegate()
+                {
+                    Message m = Message.Create(main.matrixControl1.Handle, 0x0100, (IntPtr)System.Windows.Forms.Keys.Up, IntPtr.Zero);
+                    main.matrixControl1.PreProcessMessage(ref m);
+                });
+                WaitTuned(main, 7000000 + step);
+            }
+            finally
+            {
+                App.Close(main);
+            }
+        }
+
+        [Fact]
+        public void HoldingShiftRaisesTheStepUntilShiftIsReleased()
+        {
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
+            try
+            {
+                Ui.Run(delegate()
+                {
+                    int start = main.currentTuningStepIndex;
+                    // without the Shift modifier: Mono's KeyValue, which the handlers read, keeps it
+                    Ui.Call(main, "OnKeyDown", new KeyEventArgs(System.Windows.Forms.Keys.ShiftKey));
+                    Assert.Equal(start + 1, main.currentTuningStepIndex);
+                    // another key pressed and released meanwhile
+                    Ui.Call(main, "OnKeyDown", new KeyEventArgs(System.Windows.Forms.Keys.K));
+                    Ui.Call(main, "OnKeyUp", new KeyEventArgs(System.Windows.Forms.Keys.K));
+                    Ui.Call(main, "OnKeyUp", new KeyEventArgs(System.Windows.Forms.Keys.ShiftKey));
+                    Assert.Equal(start, main.currentTuningStepIndex);
+                    Assert.Equal(main.currentTuningStep[start * 2 + 1], main.labelTS.Text);
+                });
             }
             finally
             {
