@@ -127,7 +127,7 @@ namespace RadioMonitor
         /// </summary>
         private string typedMHzInHz()
         {
-            return ((ulong)(Double.Parse(inputFrequency, CultureInfo.InvariantCulture) * 1000000.00)).ToString();
+            return ((ulong)Math.Round(Double.Parse(inputFrequency, CultureInfo.InvariantCulture) * 1000000.00)).ToString();
         }
 
         private void buttonKey0_Click(object sender, EventArgs e)

@@ -479,10 +479,8 @@ namespace RadioMonitor {
                     checkBoxMHz.ForeColor = selectedButtonForeColor;
                     currentScaleIndex = 2;
                     // inputFrequency is read as megahertz and scaled by 1,000,000, e.g. "145.5"
-                    // becomes 145500000. The cast to ulong drops any fraction. Double.Parse uses
-                    // the current culture's decimal separator, and text it cannot parse throws
-                    // FormatException here.
-                    this.DisplayFrequency = ((ulong)(Double.Parse(this.inputFrequency) * 1000000.00)).ToString();
+                    // becomes 145500000.
+                    this.DisplayFrequency = typedMHzInHz();
                 } else {
                     checkBoxMHz.ForeColor = unselectedButtonForeColor;
                     currentScaleIndex = 0;

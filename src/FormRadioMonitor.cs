@@ -587,6 +587,7 @@ namespace RadioMonitor
             {
                 System.Console.WriteLine(ode.StackTrace);
             }
+            s.Dispose();
         }
 
         /// <summary>

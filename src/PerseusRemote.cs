@@ -51,7 +51,7 @@ namespace RadioMonitor
             // FormRadioMonitor lands in the catch below.
             try
             {
-                ((FormRadioMonitor)Owner).currentPerseusSpan = (ulong)(Single.Parse(e.Result) * 1000);
+                ((FormRadioMonitor)Owner).currentPerseusSpan = (ulong)Math.Round(Single.Parse(e.Result) * 1000);
                 labelSpan.Text = e.Result.Trim() + " kHz";
                 labelSpan.Tag = ((FormRadioMonitor)Owner).currentPerseusSpan;
             }

@@ -213,12 +213,11 @@ namespace RadioMonitor
 
         /// <summary>
         /// Closing the dialog also closes the overlay that owns it. A form shown with ShowDialog is
-        /// not disposed by Close, so it is disposed here.
+        /// not disposed by Close, so the overlay disposes it once ShowDialog returns.
         /// </summary>
         private void Power_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Owner.Close();
-            this.Dispose();
         }
     }
 }

@@ -25,7 +25,9 @@ namespace RadioMonitor
             this.Size = ((FormRadioMonitor)this.Owner).ClientSize;
 
             //mostra la finestrina modale
-            new Power().ShowDialog(this);
+            Power power = new Power();
+            power.ShowDialog(this);
+            power.Dispose();
             // Power closes this overlay as it closes, but Mono ignores Close on a form disabled
             // by its modal dialog, so the overlay also closes itself once the dialog is gone.
             this.Close();
