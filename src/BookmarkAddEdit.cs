@@ -11,6 +11,8 @@ namespace RadioMonitor
 		private Bookmark b = null;
 		private bool newItem = false;
 		private bool connected = false;
+		// The DigiMode of each user mode listed at the end of the mode list.
+		private List<int> userModes = new List<int>(new int[] { 1, 2 });
 
 		public BookmarkAddEdit()
 		{
@@ -58,9 +60,10 @@ namespace RadioMonitor
 			// A "." separator lets a value like "2.5" parse the same under any installed culture.
 			numberFormat.NumberDecimalSeparator = ".";
 
-			double d = Double.Parse(b.IfBw.Replace(" KHz", ""), System.Globalization.CultureInfo.InvariantCulture);
+			// A bandwidth in Hz, such as "500 Hz", is shown in KHz like the items.
+			double d = Double.Parse(b.IfBw.Replace(" KHz", "").Replace(" Hz", ""), System.Globalization.CultureInfo.InvariantCulture) / (b.IfBw.Contains(" Hz") ? 1000 : 1);
 
-			string ifBw = System.String.Format("{0:0.0} KHz", double.Parse(b.IfBw.Replace(" KHz", ""), numberFormat));
+			string ifBw = System.String.Format("{0:0.0} KHz", double.Parse(b.IfBw.Replace(" KHz", "").Replace(" Hz", ""), numberFormat) / (b.IfBw.Contains(" Hz") ? 1000 : 1));
 			// String.Format uses the current culture and may write "2,5". Switching back to "."
 			// keeps the text matching the item list.
 			this.comboBoxIfBw.Text = ifBw.Replace(",", ".");
@@ -77,7 +80,8 @@ namespace RadioMonitor
 			{
 				try
 				{
-					ri = WSClient.getInstance().ws.getRadioInfo();
+					// The session keeps the radio's description once it has been fetched.
+					ri = CurrentSession.getInstance().RadioInfo;
 				}
 				catch (System.Net.WebException wex)
 				{
@@ -90,6 +94,12 @@ namespace RadioMonitor
 				catch (Exception ex)
 				{
 					Console.WriteLine(ex.StackTrace);
+				}
+				// Without the radio's description the fixed lists are offered.
+				if (ri == null)
+				{
+					init(false);
+					return;
 				}
 
 				if (ri.antAttenuationType.Equals("BUTTON"))
@@ -132,13 +142,16 @@ namespace RadioMonitor
 				this.comboBoxMode.Items.Clear();
 				for (int i = 0; i < s1.Length; i++)
 				{
-					// RAW is not offered directly. The user modes appended below take the last two
-					// slots, which the OK handler maps to RAW.
+					// RAW is not offered directly. The user modes appended below come last, and the
+					// OK handler maps them to RAW.
 					if (s1[i] != WebReference.RXMode.RAW.ToString()) this.comboBoxMode.Items.Add(s1[i]);
 				}
 
 				if (ri.userMode1) this.comboBoxMode.Items.Add(ri.userMode1Text);
 				if (ri.userMode2) this.comboBoxMode.Items.Add(ri.userMode2Text);
+				userModes.Clear();
+				if (ri.userMode1) userModes.Add(1);
+				if (ri.userMode2) userModes.Add(2);
 
 				this.comboBoxAntenna.Items.Clear();
 				// The "n - name" format is read back by its first character in the constructor and
@@ -239,28 +252,33 @@ namespace RadioMonitor
 			else
 			{
 				b.Agc = this.comboBoxAgc.Text;
-				// "3 - name" gives 3. A plain "3" parses directly.
-				b.Antenna = int.Parse(this.comboBoxAntenna.Text.Split(new char[] { '-' })[0].Trim()); 
+				// "3 - name" gives 3. A plain "3" parses directly. With no item selected, because
+				// the list lacks the bookmark's antenna, the bookmark keeps its own.
+				if (this.comboBoxAntenna.SelectedIndex >= 0)
+					b.Antenna = int.Parse(this.comboBoxAntenna.Text.Split(new char[] { '-' })[0].Trim()); 
 				b.Att = this.comboBoxAttenuation.Text;
 				b.Band = this.comboBoxBand.Text;
 				b.Category = this.comboBoxCategory.Text;
 				b.Frequency = UInt64.Parse(this.rmFrequencyTextBox.Frequency);
 				// Drops the ".0" the combo shows: "3.0 KHz" is saved as "3 KHz". The constructor
-				// formats it back with one decimal.
-				b.IfBw = this.comboBoxIfBw.Text.Replace(".0", ""); 
+				// formats it back with one decimal. Like the antenna, a bandwidth the list lacks is
+				// kept.
+				if (this.comboBoxIfBw.SelectedIndex >= 0)
+					b.IfBw = this.comboBoxIfBw.Text.Replace(".0", ""); 
 				b.Mode = this.comboBoxMode.Text;
 
-				// The last two mode entries are the digital modes. They are saved as RAW with
-				// DigiMode 1 or 2. With 10 items, index 8 gives 8 - 7 = 1 and index 9 gives 2.
-				if (comboBoxMode.SelectedIndex > comboBoxMode.Items.Count - 3)
+				// The user modes listed last are saved as RAW with their DigiMode. With 10 items
+				// and both user modes, index 8 gives DigiMode 1 and index 9 gives 2.
+				if (comboBoxMode.SelectedIndex > comboBoxMode.Items.Count - userModes.Count - 1)
 				{
 					b.Mode = "RAW";
-					b.DigiMode = comboBoxMode.SelectedIndex - ((comboBoxMode.Items.Count - 2) - 1);
+					b.DigiMode = userModes[comboBoxMode.SelectedIndex - (comboBoxMode.Items.Count - userModes.Count)];
 					b.DigiModeName = comboBoxMode.Text;
 				}
 				
 				b.Name = this.textBoxName.Text;
-				b.Step = this.comboBoxStep.Text;
+				if (this.comboBoxStep.SelectedIndex >= 0)
+					b.Step = this.comboBoxStep.Text;
 				// An edited bookmark is changed in place. Only new ones are appended.
 				if (newItem)
 					((Bookmarks)Owner).bookmarkList.Add(b);

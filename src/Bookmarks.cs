@@ -240,33 +240,33 @@ namespace RadioMonitor {
                     ((Bookmark)e.RowObject).Name = e.Control.Text;
                     break;
                 case "Category":
-                    this.bookmarkList[e.ListViewItem.DisplayIndex].Category = e.Control.Text;
+                    ((Bookmark)e.RowObject).Category = e.Control.Text;
                     break;
                 case "Band":
-                    this.bookmarkList[e.ListViewItem.DisplayIndex].Band = e.Control.Text;
+                    ((Bookmark)e.RowObject).Band = e.Control.Text;
                     break;
                 case "Frequency":
                     // A value that is not a whole number throws here and ends the edit before the
                     // save below.
-                    this.bookmarkList[e.ListViewItem.DisplayIndex].Frequency = UInt64.Parse(e.Control.Text);
+                    ((Bookmark)e.RowObject).Frequency = UInt64.Parse(e.Control.Text);
                     break;
                 case "Mode":
-                    this.bookmarkList[e.ListViewItem.DisplayIndex].Mode = e.Control.Text;
+                    ((Bookmark)e.RowObject).Mode = e.Control.Text;
                     break;
                 case "Step":
-                    this.bookmarkList[e.ListViewItem.DisplayIndex].Step = e.Control.Text;
+                    ((Bookmark)e.RowObject).Step = e.Control.Text;
                     break;
                 case "Ant":
-                    this.bookmarkList[e.ListViewItem.DisplayIndex].Antenna = Int32.Parse(e.Control.Text);
+                    ((Bookmark)e.RowObject).Antenna = Int32.Parse(e.Control.Text);
                     break;
                 case "Att":
-                    this.bookmarkList[e.ListViewItem.DisplayIndex].Att = e.Control.Text;
+                    ((Bookmark)e.RowObject).Att = e.Control.Text;
                     break;
-                case "ACG":
-                    this.bookmarkList[e.ListViewItem.DisplayIndex].Agc = e.Control.Text;
+                case "AGC":
+                    ((Bookmark)e.RowObject).Agc = e.Control.Text;
                     break;
                 case "IF BW":
-                    this.bookmarkList[e.ListViewItem.DisplayIndex].IfBw = e.Control.Text;
+                    ((Bookmark)e.RowObject).IfBw = e.Control.Text;
                     break;
 
             }
@@ -359,10 +359,10 @@ namespace RadioMonitor {
 						{
                             double ifBw = 0;
                             string um = "";
-                            // The stored bandwidth is in Hz, and the division is integer division.
-                            // For example, 6000 becomes "6 KHz" and 500 becomes "500 Hz".
+                            // The stored bandwidth is in Hz. For example, 6000 becomes "6 KHz",
+                            // 2400 becomes "2.4 KHz" and 500 becomes "500 Hz".
                             if (Int32.Parse(val) >= 1000) {
-                                ifBw = (Int32.Parse(val)) / 1000;
+                                ifBw = (Int32.Parse(val)) / 1000.0;
                                 um = " KHz";
                             } else {
                                 ifBw = (Int32.Parse(val));
@@ -393,7 +393,7 @@ namespace RadioMonitor {
 
         /// <summary>
         /// Needs exactly one selected scan result. With none, SelectedObjects[0] throws and the
-        /// catch only logs it.
+        /// catch reports it.
         /// </summary>
         public void buttonSave_Click(object sender, EventArgs e) {
 			try {
@@ -419,13 +419,16 @@ namespace RadioMonitor {
 				DialogResult result = bookmarkAdd.ShowDialog(this);
 				if (result == DialogResult.OK) {
 					this.objectListViewBookmarks.BuildList();
-					// A scan hit is removed from the view once it has been saved as a bookmark.
-					this.objectListViewScanResults.Items.RemoveAt(this.objectListViewScanResults.SelectedIndices[0]);
+					// A scan hit is removed from the scan results once it has been saved as a bookmark.
+					this.scanResultList.Remove((ScanResult)this.objectListViewScanResults.SelectedObjects[0]);
+					this.objectListViewScanResults.BuildList();
 					this.saveStoredBookmarks();
 				}
+				bookmarkAdd.Dispose();
 
 			} catch (Exception ex) {
 				Console.WriteLine(ex.StackTrace);
+				MessageBox.Show(this, "The bookmark could not be saved.\n\nDetails: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
             
         }
@@ -511,18 +514,23 @@ namespace RadioMonitor {
                 // IfBw
                 e = xmlDoc.CreateElement("ifBw");
                 // Tests MHz and KHz before Hz for the same reason as the step. For example, "6
-                // KHz" is written as 6000.
+                // KHz" is written as 6000 and "2.4 KHz" as 2400. A bare number is in KHz, the
+                // receiver's unit.
                 if (bookmark.IfBw.Contains("MHz"))
 				{
                     val = (int.Parse(bookmark.IfBw.Replace(" MHz", "")) * 1000000).ToString();
                 }
                 else if (bookmark.IfBw.Contains("KHz"))
 				{
-                    val = (int.Parse(bookmark.IfBw.Replace(" KHz", "")) * 1000).ToString();
+                    val = (double.Parse(bookmark.IfBw.Replace(" KHz", ""), ni) * 1000).ToString("0");
                 }
                 else if (bookmark.IfBw.Contains("Hz"))
 				{
                     val = int.Parse(bookmark.IfBw.Replace(" Hz", "")).ToString();
+                }
+                else
+				{
+                    val = (double.Parse(bookmark.IfBw, ni) * 1000).ToString("0");
                 }
                 t1 = xmlDoc.CreateTextNode(val);
                 eBookmark.LastChild.AppendChild(e);
@@ -561,6 +569,9 @@ namespace RadioMonitor {
                 if (objectListViewBookmarks.SelectedItems.Count == 1) {
                     buttonGo.Enabled = true;
                     buttonEdit.Enabled = true;
+                } else {
+                    buttonGo.Enabled = false;
+                    buttonEdit.Enabled = false;
                 }
             }
         }
@@ -659,6 +670,7 @@ namespace RadioMonitor {
                 objectListViewBookmarks.BuildList();
                 this.saveStoredBookmarks();
             }
+            bookmarkAdd.Dispose();
         }
 
         private void objectListViewBookmarks_VisibleChanged(object sender, EventArgs e) {
@@ -678,6 +690,7 @@ namespace RadioMonitor {
                     objectListViewBookmarks.BuildList();
                     this.saveStoredBookmarks();
                 }
+                bookmarkEdit.Dispose();
             }
         }
 
@@ -824,21 +837,21 @@ namespace RadioMonitor {
                             if (st.antatt.Substring(0, 1).Equals("A") || !st.antatt.Replace("M;", "").Replace("A;", "").Equals(radioStation.Att.Replace("-","").Replace(" dB", ""))) wsClient.ws.setAntAtt(session.Id, radioStation.Att.Replace("-", "").Replace(" dB", ""));
                         }
                         
-                        // Both unit suffixes are stripped without scaling, so "6 KHz" gives 6 and
-                        // "500 Hz" gives 500.
-                        if (!(st.bandwidth == Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", "")))) wsClient.ws.setIFBandwidth(session.Id, Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", "")));
+                        // The receiver takes KHz, so "6 KHz" gives 6 and "500 Hz" gives 0.5.
+                        if (!(st.bandwidth == Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), ni) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1))) wsClient.ws.setIFBandwidth(session.Id, Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), ni) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1));
 
                         // This is the inverse of index*2+1. A step found at element 7 gives index
-                        // 3, and a step not in the list gives IndexOf -1 and so index -1.
-                        if (!(form.currentTuningStep[form.currentTuningStepIndex * 2 + 1].Equals(radioStation.Step))) form.currentTuningStepIndex = (form.currentTuningStep.IndexOf(radioStation.Step) - 1) / 2;
+                        // 3, and a step not in the list leaves the current step.
+                        if (!(form.currentTuningStep[form.currentTuningStepIndex * 2 + 1].Equals(radioStation.Step)) && form.currentTuningStep.Contains(radioStation.Step)) form.currentTuningStepIndex = (form.currentTuningStep.IndexOf(radioStation.Step) - 1) / 2;
                     }
                 }
             } catch (WebException ex) {
                 MessageBox.Show(this, "Impossibile sintonizzarsi sulla frequenza richiesta.\nLa frequenza potrebbe essere riservata\n\nDettagli:" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             } catch (System.Web.Services.Protocols.SoapHeaderException shex) {
-                // Other SOAP header errors are caught and not shown.
                 if (shex.Message.Equals("ERROR__SCAN_IN_PROGRESS"))
 					MessageBox.Show(this, "Scan operation in progress.\nThe requested operation cannot be performed.\n\nUse the 'ABORT' button to stop scanning.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				else
+					MessageBox.Show(this, "The receiver refused the requested settings.\n\nDetails: " + shex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -54,6 +54,21 @@ namespace RadioMonitor.Tests
             return Regex.Replace(xml, ">\\s+<", "><").Trim();
         }
 
+        /// <summary>
+        /// A bookmarks file holding the given bookmarks; step and bandwidth in Hz, as the file keeps them.
+        /// </summary>
+        private static string Xml(params string[] bookmarks)
+        {
+            return "<?xml version=\"1.0\"?>\n<bookmarks>\n" + string.Join("\n", bookmarks) + "\n</bookmarks>\n";
+        }
+
+        private static string Entry(string name, string category, string band, ulong frequency, string mode, int step, int ifBw, int antenna)
+        {
+            return "<bookmark><category>" + category + "</category><band>" + band + "</band><name>" + name + "</name><frequency>" + frequency
+                + "</frequency><mode>" + mode + "</mode><digiMode>-1</digiMode><digiModeName></digiModeName><step>" + step + "</step><ifBw>" + ifBw
+                + "</ifBw><antenna>" + antenna + "</antenna><att>0 dB</att><agc>FAST</agc></bookmark>";
+        }
+
         [Fact]
         public void ThePanelListsTheShippedBookmarksSortedSelectsGroupsAndRenamesInPlace()
         {
@@ -106,6 +121,81 @@ namespace RadioMonitor.Tests
                     main.checkBoxBookmarks.Checked = false;
                     Assert.False(b.Visible);
                 });
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void CellEditsOfTheSortedListChangeTheirOwnRowAndKeepBandwidthsInKHz()
+        {
+            FormRadioMonitor main = App.StartMain(radio);
+            try
+            {
+                Bookmarks b = OpenPanel(main, Xml(Entry("Longwave 198", "Broadcast", "LW", 198000, "AM", 1000, 9000, 1),
+                    Entry("20m USB net", "Amateur", "20m", 14230000, "USB", 1000, 2400, 3)));
+                ObjectListView list = b.objectListViewBookmarks;
+                Ui.Run(delegate()
+                {
+                    // sorted by name, the first row is the file's second bookmark
+                    Assert.Equal("20m USB net|Amateur|20m|14,230.000|USB|1 KHz|3|0 dB|FAST|2.4 KHz", Row(list, 0));
+                    // the user edits the Category cell of the first row
+                    list.Items[0].Selected = true;
+                    Ui.Call(list, "startEdit", list.Items[0], 1);
+                    list.Controls[0].Text = "Ham";
+                    Ui.Call(list.Controls[0], "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                    Assert.Equal("Broadcast", list.Items[1].SubItems[1].Text);
+
+                    // a bandwidth typed without a unit is in KHz
+                    Ui.Call(list, "startEdit", list.Items[1], 9);
+                    list.Controls[0].Text = "6";
+                    Ui.Call(list.Controls[0], "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                });
+                string xml = Tags(File.ReadAllText("Bookmarks.xml"));
+                Assert.Contains("<category>Broadcast</category><band>LW</band><name>Longwave 198</name>", xml);
+                Assert.Contains("<ifBw>6000</ifBw><antenna>1</antenna>", xml);
+                Assert.Contains("<category>Ham</category><band>20m</band><name>20m USB net</name>", xml);
+                Assert.Contains("<ifBw>2400</ifBw><antenna>3</antenna>", xml);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void OfflineTheEditDialogShowsHzInKHzAndKeepsWhatItsListsLack()
+        {
+            FormRadioMonitor main = App.StartMain(radio);
+            try
+            {
+                Bookmarks b = OpenPanel(main, Xml(Entry("CW 7030", "Amateur", "40m", 7030000, "CW", 100, 500, 2),
+                    Entry("SSB 7100", "Amateur", "40m", 7100000, "LSB", 2500, 9000, 4)));
+                ObjectListView list = b.objectListViewBookmarks;
+                Ui.Run(delegate() { list.Items[0].Selected = true; });
+                Ui.WaitFor(delegate() { return Ui.Get<Button>(b, "buttonEdit").Enabled; }, "edit enabled");
+                Ui.Click(b, "buttonEdit", false);
+                BookmarkAddEdit d = (BookmarkAddEdit)Ui.WaitForm("BookmarkAddEdit");
+                Ui.Run(delegate() { Assert.Equal("0.5 KHz", Ui.Get<ComboBox>(d, "comboBoxIfBw").Text); });
+                Ui.Click(d, "buttonOk");
+                Ui.WaitFor(delegate() { return !d.Visible; }, "the dialog to close");
+                Assert.Contains("<name>CW 7030</name><frequency>7030000</frequency><mode>CW</mode><digiMode>-1</digiMode><digiModeName></digiModeName><step>100</step><ifBw>500</ifBw>", Tags(File.ReadAllText("Bookmarks.xml")));
+
+                // antenna 4, 9 KHz and a 2.5 KHz step are not in the offline lists
+                Ui.Run(delegate()
+                {
+                    list.Items[0].Selected = false;
+                    list.Items[1].Selected = true;
+                });
+                Ui.WaitFor(delegate() { return Ui.Get<Button>(b, "buttonEdit").Enabled; }, "edit enabled");
+                Ui.Click(b, "buttonEdit", false);
+                d = (BookmarkAddEdit)Ui.WaitForm("BookmarkAddEdit");
+                Ui.Run(delegate() { Ui.Get<TextBox>(d, "textBoxName").Text = "SSB net"; });
+                Ui.Click(d, "buttonOk");
+                Ui.WaitFor(delegate() { return File.ReadAllText("Bookmarks.xml").Contains("SSB net"); }, "the edit saved");
+                Assert.Contains("<name>SSB net</name><frequency>7100000</frequency><mode>LSB</mode><digiMode>-1</digiMode><digiModeName></digiModeName><step>2500</step><ifBw>9000</ifBw><antenna>4</antenna>", Tags(File.ReadAllText("Bookmarks.xml")));
             }
             finally
             {
@@ -241,6 +331,92 @@ namespace RadioMonitor.Tests
                 Assert.Contains("selected item", Ui.Answer(DialogResult.OK));
                 Ui.WaitFor(delegate() { return list.Items.Count == 0; }, "the delete");
                 Assert.DoesNotContain("<bookmark>", File.ReadAllText("Bookmarks.xml"));
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheAddDialogOpensWithoutAnAnswerFromTheRadioAndSavesTheModeAndStepAsListed()
+        {
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
+            WebReference.radio ws = WSClient.getInstance().ws;
+            string url = ws.Url;
+            try
+            {
+                Bookmarks b = OpenPanel(main, "<?xml version=\"1.0\"?>\n<bookmarks />\n");
+                // the radio stops answering: the dialog still lists what it offers
+                ws.Url = "http://127.0.0.1:1/";
+                Ui.Click(b, "buttonAdd", false);
+                BookmarkAddEdit d = (BookmarkAddEdit)Ui.WaitForm("BookmarkAddEdit");
+                Ui.Run(delegate() { Assert.Equal("DRM", Ui.Get<ComboBox>(d, "comboBoxMode").Items[9]); });
+                Ui.Click(d, "buttonCancel");
+                ws.Url = url;
+
+                // a radio without user modes, and the main window's step 2.5 KHz, which the dialog does not list
+                CurrentSession.getInstance().RadioInfo.userMode1 = false;
+                CurrentSession.getInstance().RadioInfo.userMode2 = false;
+                Ui.Run(delegate() { main.currentTuningStepIndex = 9; });
+                Ui.Click(b, "buttonAdd", false);
+                d = (BookmarkAddEdit)Ui.WaitForm("BookmarkAddEdit");
+                Ui.Run(delegate()
+                {
+                    ComboBox mode = Ui.Get<ComboBox>(d, "comboBoxMode");
+                    Assert.Equal(9, mode.Items.Count);
+                    mode.SelectedItem = "CW";
+                    Assert.Equal("", Ui.Get<ComboBox>(d, "comboBoxStep").Text);
+                    Ui.Get<TextBox>(d, "textBoxName").Text = "Beacon";
+                    Ui.Get<ComboBox>(d, "comboBoxCategory").Text = "Amateur";
+                    Ui.Get<ComboBox>(d, "comboBoxBand").Text = "40m";
+                });
+                Ui.Click(d, "buttonOk");
+                Ui.WaitFor(delegate() { return File.ReadAllText("Bookmarks.xml").Contains("Beacon"); }, "the new bookmark");
+                Assert.Contains("<mode>CW</mode><digiMode>-1</digiMode><digiModeName></digiModeName><step>2500</step>", Tags(File.ReadAllText("Bookmarks.xml")));
+                Ui.Click(b, "buttonRefresh");
+                Ui.Run(delegate() { Assert.Equal("2.5 KHz", b.objectListViewBookmarks.Items[0].SubItems[5].Text); });
+            }
+            finally
+            {
+                ws.Url = url;
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void GoNeedsOneRowAndTunesAStepTheMainWindowLacksAndABandwidthInHz()
+        {
+            FormRadioMonitor main = App.StartLoggedIn(radio, "user", "user");
+            try
+            {
+                string id = CurrentSession.getInstance().Id;
+                WebReference.radio other = radio.Client();
+                Bookmarks b = OpenPanel(main, Xml(Entry("CW 7030", "Amateur", "40m", 7030000, "CW", 100, 500, 2),
+                    Entry("MW 999", "Broadcast", "MW", 999000, "AM", 9000, 9000, 1)));
+                ObjectListView list = b.objectListViewBookmarks;
+                Ui.Run(delegate() { list.Items[0].Selected = true; });
+                Ui.WaitFor(delegate() { return Ui.Get<Button>(b, "buttonGo").Enabled; }, "go enabled");
+                Ui.Run(delegate() { list.Items[1].Selected = true; });
+                Ui.WaitFor(delegate() { return !Ui.Get<Button>(b, "buttonGo").Enabled && !Ui.Get<Button>(b, "buttonEdit").Enabled; }, "go and edit to need one row");
+
+                // 9 KHz is not one of the main window's steps, which keeps its own
+                string step = Ui.Run(delegate() { return main.labelTS.Text; });
+                Ui.Run(delegate() { list.Items[0].Selected = false; });
+                Ui.WaitFor(delegate() { return Ui.Get<Button>(b, "buttonGo").Enabled; }, "go enabled");
+                Ui.Click(b, "buttonGo");
+                Ui.WaitFor(delegate() { return main.matrixControl1.Text.Contains(App.Shown(999000)); }, "the display to follow");
+                Ui.Run(delegate() { Assert.Equal(step, main.labelTS.Text); });
+
+                Ui.Run(delegate()
+                {
+                    list.Items[1].Selected = false;
+                    list.Items[0].Selected = true;
+                });
+                Ui.WaitFor(delegate() { return Ui.Get<Button>(b, "buttonGo").Enabled; }, "go enabled");
+                Ui.Click(b, "buttonGo");
+                Ui.WaitFor(delegate() { return other.getStatus(id).bandwidth == 0.5; }, "0.5 KHz on the radio");
+                Assert.Equal(7030000UL, other.getStatus(id).frequency);
             }
             finally
             {
