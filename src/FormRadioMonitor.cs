@@ -499,7 +499,7 @@ namespace RadioMonitor
             currentTuningStep.Add("1000000");
             currentTuningStep.Add("1 MHz");
             currentTuningStep.Add("10000000");
-            currentTuningStep.Add("10MHz");
+            currentTuningStep.Add("10 MHz");
             currentTuningStep.Add("25000000");
             currentTuningStep.Add("25 MHz");
             currentTuningStep.Add("100000000");

@@ -376,6 +376,13 @@ namespace RadioMonitor.Tests
                 Assert.Contains("<mode>CW</mode><digiMode>-1</digiMode><digiModeName></digiModeName><step>2500</step>", Tags(File.ReadAllText("Bookmarks.xml")));
                 Ui.Click(b, "buttonRefresh");
                 Ui.Run(delegate() { Assert.Equal("2.5 KHz", b.objectListViewBookmarks.Items[0].SubItems[5].Text); });
+
+                // the main window's 10 MHz step is one the dialog lists
+                Ui.Run(delegate() { main.currentTuningStepIndex = 19; });
+                Ui.Click(b, "buttonAdd", false);
+                d = (BookmarkAddEdit)Ui.WaitForm("BookmarkAddEdit");
+                Ui.Run(delegate() { Assert.Equal("10 MHz", Ui.Get<ComboBox>(d, "comboBoxStep").SelectedItem); });
+                Ui.Click(d, "buttonCancel");
             }
             finally
             {
