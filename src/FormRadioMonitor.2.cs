@@ -28,13 +28,16 @@ namespace RadioMonitor
                 radioButtonWFM.BackgroundImage = unselectedButtonBackgroundImage;
             }
 
-            // rollingBack is set on the rollback path. While it is set, the handler restores the
-            // label and returns before any server request, so undoing a failed change sends no
-            // further mode change.
+            // rollingBack is set on the rollback path. While it is set, the handler returns before
+            // any server request, so undoing a failed change sends no further mode change. The
+            // flag is cleared and the label restored only when this button becomes checked.
             if (rollingBack)
             {
-                rollingBack = false;
-                labelMode.Text = "WFM";
+                if (radioButtonWFM.Checked)
+                {
+                    rollingBack = false;
+                    labelMode.Text = "WFM";
+                }
                 return;
             }
 
@@ -131,9 +134,11 @@ namespace RadioMonitor
                         }
 
                         // This runs for every SoapHeaderException, including messages that show no
-                        // dialog, and puts the previous mode's button back. Exceptions of other
-                        // types are not caught here.
+                        // dialog, and puts the previous mode's button back. The return leaves the
+                        // label and lastRxMode on that mode. Exceptions of other types are not
+                        // caught here.
                         rollbackRxMode();
+                        return;
                     }
                 }
 
@@ -246,6 +251,7 @@ namespace RadioMonitor
                         // This undoes the selection for any SOAP header error, whether or not a
                         // dialog was shown.
                         rollbackRxMode();
+                        return;
                     }
                 }
 
@@ -359,6 +365,7 @@ namespace RadioMonitor
 
                         // This undoes the selection for any SOAP header error.
                         rollbackRxMode();
+                        return;
                     }
                 }
 
@@ -469,6 +476,7 @@ namespace RadioMonitor
 
                         // This undoes the selection for any SOAP header error.
                         rollbackRxMode();
+                        return;
                     }
                 }
 
@@ -578,6 +586,7 @@ namespace RadioMonitor
 
                         // This undoes the selection for any SOAP header error.
                         rollbackRxMode();
+                        return;
                     }
                 }
 
@@ -688,6 +697,7 @@ namespace RadioMonitor
 
                         // This undoes the selection for any SOAP header error.
                         rollbackRxMode();
+                        return;
                     }
                 }
 
@@ -799,6 +809,7 @@ namespace RadioMonitor
 
                         // This undoes the selection for any SOAP header error.
                         rollbackRxMode();
+                        return;
                     }
                 }
 

@@ -122,6 +122,7 @@ namespace RadioMonitor
                                 MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             rollbackRxMode();
+                            return;
                         }
                     }
                     labelMode.Text = "AMs";
@@ -217,9 +218,14 @@ namespace RadioMonitor
                                 MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             rollbackRxMode();
+                            return;
                         }
                     }
                     labelMode.Text = radioButtonModeDIGI1.Text;
+                    // Recorded here as the other mode handlers do, so that an analogue mode chosen
+                    // before the next full status still restarts the main stream.
+                    lastRxMode = RXMode.RAW;
+                    lastRxDigiMode = radioButtonModeDIGI1.Text;
                 }
             }
         }
@@ -301,9 +307,12 @@ namespace RadioMonitor
                                 MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             rollbackRxMode();
+                            return;
                         }
                     }
                     labelMode.Text = radioButtonModeDIGI2.Text;
+                    lastRxMode = RXMode.RAW;
+                    lastRxDigiMode = radioButtonModeDIGI2.Text;
                 }
             }
         }
@@ -385,9 +394,12 @@ namespace RadioMonitor
                                 MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             rollbackRxMode();
+                            return;
                         }
                     }
                     labelMode.Text = radioButtonModeDIGI3.Text;
+                    lastRxMode = RXMode.RAW;
+                    lastRxDigiMode = radioButtonModeDIGI3.Text;
                 }
             }
         }
@@ -469,9 +481,12 @@ namespace RadioMonitor
                                 MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             rollbackRxMode();
+                            return;
                         }
                     }
                     labelMode.Text = radioButtonModeDIGI4.Text;
+                    lastRxMode = RXMode.RAW;
+                    lastRxDigiMode = radioButtonModeDIGI4.Text;
                 }
             }
         }
@@ -677,7 +692,9 @@ namespace RadioMonitor
                             rollbackAGCMode(-1);
                         }
                     }
-                    lastAGCMode = AGCmode.OFF;
+                    // After a rollback another button is checked, and lastAGCMode keeps its mode.
+                    if (radioButtonAGCOff.Checked)
+                        lastAGCMode = AGCmode.OFF;
                 }
 
             }

@@ -273,8 +273,13 @@ namespace RadioMonitor {
                 radioButtonAnt1.ForeColor = unselectedButtonForeColor;
                 radioButtonAnt1.BackgroundImage = this.unselectedButtonBackgroundImage;
             }
+            // During a rollback or a status update only the button becoming checked clears the
+            // flag, so the one being unchecked cannot let it send a request.
             if (rollingBack) {
-                rollingBack = false;
+                if (radioButtonAnt1.Checked) {
+                    rollingBack = false;
+                    lastAntennaInput = 1;
+                }
                 return;
             }
             CurrentSession cs = CurrentSession.getInstance();
@@ -290,6 +295,7 @@ namespace RadioMonitor {
                             MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         rollbackAntenna();
+                        return;
                     }
                 }
                 // This is recorded even while updating, so lastAntennaInput follows every input
@@ -309,7 +315,10 @@ namespace RadioMonitor {
                 radioButtonAnt2.BackgroundImage = this.unselectedButtonBackgroundImage;
             }
             if (rollingBack) {
-                rollingBack = false;
+                if (radioButtonAnt2.Checked) {
+                    rollingBack = false;
+                    lastAntennaInput = 2;
+                }
                 return;
             }
             CurrentSession cs = CurrentSession.getInstance();
@@ -325,6 +334,7 @@ namespace RadioMonitor {
                             MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         rollbackAntenna();
+                        return;
                     }
                     
                 }
@@ -343,7 +353,10 @@ namespace RadioMonitor {
                 radioButtonAnt3.BackgroundImage = this.unselectedButtonBackgroundImage;
             }
             if (rollingBack) {
-                rollingBack = false;
+                if (radioButtonAnt3.Checked) {
+                    rollingBack = false;
+                    lastAntennaInput = 3;
+                }
                 return;
             }
             CurrentSession cs = CurrentSession.getInstance();
@@ -359,6 +372,7 @@ namespace RadioMonitor {
                             MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         rollbackAntenna();
+                        return;
                     }
                 }
                 lastAntennaInput = 3;
@@ -376,7 +390,10 @@ namespace RadioMonitor {
                 radioButtonAnt4.BackgroundImage = this.unselectedButtonBackgroundImage;
             }
             if (rollingBack) {
-                rollingBack = false;
+                if (radioButtonAnt4.Checked) {
+                    rollingBack = false;
+                    lastAntennaInput = 4;
+                }
                 return;
             }
             CurrentSession cs = CurrentSession.getInstance();
@@ -392,6 +409,7 @@ namespace RadioMonitor {
                             MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         rollbackAntenna();
+                        return;
                     }
                 }
                 lastAntennaInput = 4;
@@ -409,7 +427,10 @@ namespace RadioMonitor {
                 radioButtonAnt5.BackgroundImage = this.unselectedButtonBackgroundImage;
             }
             if (rollingBack) {
-                rollingBack = false;
+                if (radioButtonAnt5.Checked) {
+                    rollingBack = false;
+                    lastAntennaInput = 5;
+                }
                 return;
             }
             CurrentSession cs = CurrentSession.getInstance();
@@ -425,6 +446,7 @@ namespace RadioMonitor {
                             MessageBox.Show(this, "Your session has expired, or you may have been automatically logged out by the administrator.\n\nIf you want, if you have sufficient privileges, you can login again.\nOtherwise, you can login as guest (you will be able to listen the radio \nbut you won't be able to control it).", "Session Expired", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         rollbackAntenna();
+                        return;
                     }
                 }
                 lastAntennaInput = 5;
@@ -570,7 +592,7 @@ namespace RadioMonitor {
             } else {
                 try {
                     // Sends the knob's last accepted level.
-                    wsClient.ws.setSquelchAsync(cs.Id, currentSquelchLevel, DateTime.Now.Ticks + rand.Next(0, 1000000));
+                    if(!updating) wsClient.ws.setSquelchAsync(cs.Id, currentSquelchLevel, DateTime.Now.Ticks + rand.Next(0, 1000000));
                 } catch (SoapHeaderException ex) {
                     System.Console.WriteLine(ex.StackTrace);
                     // On any failure the box goes back to checked. ERROR__RADIO_OFF also stops

@@ -615,7 +615,7 @@ namespace RadioMonitor
             {
                 return WebReference.RXMode.LSB;
             }
-            else if (mode.Equals("NWM", System.StringComparison.CurrentCultureIgnoreCase))
+            else if (mode.Equals("NFM", System.StringComparison.CurrentCultureIgnoreCase))
             {
                 return WebReference.RXMode.NFM;
             }

@@ -152,7 +152,34 @@ namespace RadioMonitor.Tests
                 Poll();
                 Assert.Equal(CurrentSession.getInstance().RadioInfo.streamURL, Ui.Run(delegate() { return Playing(); }));
                 Assert.Equal("AM", Ui.Run(delegate() { return main.labelMode.Text; }));
+
+                // a digital mode left again before a full status has reported it
+                Ui.Click(main, "radioButtonModeDigi");
+                Ui.Click(main, "radioButtonModeDIGI2");
+                Ui.WaitFor(delegate() { return Radio().rxmode == RXMode.RAW; }, "user mode 2 again");
+                Ui.Click(main, "radioButtonModeStd");
+                Ui.Click(main, "radioButtonAM");
+                Ui.WaitFor(delegate() { return Radio().rxmode == RXMode.AM; }, "AM again");
+                Poll();
+                Assert.Equal(CurrentSession.getInstance().RadioInfo.streamURL, Ui.Run(delegate() { return Playing(); }));
             });
+        }
+
+        [Fact]
+        public void EveryModeNameConvertsToItsMode()
+        {
+            main = App.StartMain(radio);
+            try
+            {
+                foreach (RXMode mode in Enum.GetValues(typeof(RXMode)))
+                {
+                    Assert.Equal(mode, Ui.Run(delegate() { return main.rxModeFromString(mode.ToString()); }));
+                }
+            }
+            finally
+            {
+                App.Close(main);
+            }
         }
 
         [Fact]
