@@ -838,7 +838,8 @@ namespace RadioMonitor {
                         }
                         
                         // The receiver takes KHz, so "6 KHz" gives 6 and "500 Hz" gives 0.5.
-                        if (!(st.bandwidth == Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), ni) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1))) wsClient.ws.setIFBandwidth(session.Id, Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), ni) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1));
+                        double ifBwKHz = Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), ni) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1);
+                        if (!(st.bandwidth == ifBwKHz)) wsClient.ws.setIFBandwidth(session.Id, ifBwKHz);
 
                         // This is the inverse of index*2+1. A step found at element 7 gives index
                         // 3, and a step not in the list leaves the current step.
