@@ -25,7 +25,7 @@ namespace RadioMonitor
     {
         /// <summary>
         /// Creates the form's controls and hooks up their events while layout is suspended, then
-        /// hands off to InitializeComponentPart2 through Part5 in that order.
+        /// hands off to the four Initialize methods called at its end, in that order.
         /// </summary>
         private void InitializeComponent()
         {
@@ -903,10 +903,10 @@ namespace RadioMonitor
             this.knobControlVolume.TabStop = false;
             this.knobControlVolume.Value = 51;
             this.knobControlVolume.ValueChanged += new RadioMonitorControls.ValueChangedEventHandler(this.knobControlVolume_ValueChanged);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeAudioSessionAndFrequencyPanels();
+            this.InitializeDisplayAntennaAndKeypadPanels();
+            this.InitializeModeAgcScanAndMemoryPanels();
+            this.InitializeFormAndResumeLayout();
 
         }
     }

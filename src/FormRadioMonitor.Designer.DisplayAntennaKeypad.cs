@@ -6,7 +6,7 @@ namespace RadioMonitor
         /// Lays out the display (frequency matrix, status icons and labels, meters), the antenna,
         /// tuning step, IF bandwidth, record and keypad panels; their buttons start disabled.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeDisplayAntennaAndKeypadPanels()
         {
             this.pictureBoxScan.Image = global::RadioMonitor.Properties.Resources.Scan_OFF;
             this.pictureBoxScan.Location = new System.Drawing.Point(220, 103);

@@ -2,7 +2,7 @@ namespace RadioMonitor
 {
     public partial class FormRadioMonitor
     {
-        private void InitializeComponentPart5()
+        private void InitializeFormAndResumeLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormRadioMonitor));
 

@@ -16,7 +16,7 @@ namespace RadioMonitor
         /// Lays out the mode, AGC, scan, span and memory panels; every button starts disabled,
         /// ANALOG is preselected, and memory buttons carry their slot number as Tag.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeModeAgcScanAndMemoryPanels()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormRadioMonitor));
             this.buttonIFBWUp.MouseLeave += new System.EventHandler(this.buttonIFBWUp_MouseLeave);

@@ -4,7 +4,7 @@ namespace RadioMonitor
   {
     #region Windows Form Designer generated code
 
-    private void InitializeComponentPart2()
+    private void InitializeAudioSessionAndFrequencyPanels()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormRadioMonitor));
       this.checkBoxMute.Appearance = System.Windows.Forms.Appearance.Button;
