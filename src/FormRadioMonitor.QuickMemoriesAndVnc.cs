@@ -485,10 +485,10 @@ namespace RadioMonitor
                 // returns zero and the edits are skipped.
                 if (hWndMenu != IntPtr.Zero)
                 {
-                    DeleteMenu(hWndMenu, 0xF030, (uint)0x00001000); // maximize
-                    DeleteMenu(hWndMenu, 0xF000, (uint)0x00001000);
-                    DeleteMenu(hWndMenu, 0xF090, (uint)0x00001000);
-                    DeleteMenu(hWndMenu, 0xF100, (uint)0x00001000);
+                    DeleteMenu(hWndMenu, SC_MAXIMIZE, MF_REMOVE); // maximize
+                    DeleteMenu(hWndMenu, SC_SIZE, MF_REMOVE);
+                    DeleteMenu(hWndMenu, SC_MOUSEMENU, MF_REMOVE);
+                    DeleteMenu(hWndMenu, SC_KEYMENU, MF_REMOVE);
                 }
                 
                 wm.setWindowText(p.MainWindowHandle, "Perseus Spectrum");
