@@ -344,18 +344,18 @@ namespace RadioMonitor
         
         void destroyVncInstance()
         {
-            // Only the single process p is ever killed, once for each matching entry. p must be
-            // non-null whenever vncIds is not empty. vncIds is cleared whether or not anything was
-            // killed.
+            // Only the single process vncProcess is ever killed, once for each matching entry.
+            // vncProcess must be non-null whenever vncIds is not empty. vncIds is cleared whether
+            // or not anything was killed.
             for (int i = 0; i < vncIds.Count; i++)
             {
-                if (!p.HasExited)
+                if (!vncProcess.HasExited)
                 {
                     if (processID == Convert.ToInt32(vncIds[i]))
                     {
                          try
                          {
-                             p.Kill();
+                             vncProcess.Kill();
                          }
                          catch (Exception ex)
                          {
@@ -393,16 +393,16 @@ namespace RadioMonitor
                 
                 if (checkBoxSpectrum.Checked)
                 {
-                    p = new System.Diagnostics.Process();
+                    vncProcess = new System.Diagnostics.Process();
                     
                     checkBoxSpectrum.BackgroundImage = Properties.Resources.Graph;
                     
-                    p.StartInfo.FileName = localVnc + Path.DirectorySeparatorChar + "vncviewer.exe";
+                    vncProcess.StartInfo.FileName = localVnc + Path.DirectorySeparatorChar + "vncviewer.exe";
                     // The config is named without a path and is found only because
                     // WorkingDirectory is localVnc.
-                    p.StartInfo.Arguments = " /config \"" + vncConfigFile + "\"";
-                    p.StartInfo.WorkingDirectory = localVnc;
-                    p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                    vncProcess.StartInfo.Arguments = " /config \"" + vncConfigFile + "\"";
+                    vncProcess.StartInfo.WorkingDirectory = localVnc;
+                    vncProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     
                     buttonRFSpanDown.Enabled = true;
                     buttonRFSpanUp.Enabled = true;
@@ -411,11 +411,11 @@ namespace RadioMonitor
                     
                     try
                     {
-                        p.Start();
+                        vncProcess.Start();
                         // The priority can be set only after Start, since it needs a running
                         // process.
-                        p.PriorityClass = ProcessPriorityClass.BelowNormal;
-                        processID = p.Id;
+                        vncProcess.PriorityClass = ProcessPriorityClass.BelowNormal;
+                        processID = vncProcess.Id;
                         // Only processes whose IDs are in vncIds are killed later, on uncheck or
                         // in destroyVncInstance.
                         vncIds.Add(processID);
@@ -449,20 +449,20 @@ namespace RadioMonitor
                     }
                     
                     // The icon and span buttons change only if a viewer was started at some point.
-                    if (p != null && processID != 0)
+                    if (vncProcess != null && processID != 0)
                     {
                         checkBoxSpectrum.BackgroundImage = Properties.Resources.Graph_gray;
                         
                         buttonRFSpanDown.Enabled = false;
                         buttonRFSpanUp.Enabled = false;
                         
-                        if (!p.HasExited)
+                        if (!vncProcess.HasExited)
                         {
                             Console.WriteLine("ID " + processID);
     
                             if (vncIds.Contains(processID))
                             {
-                                p.Kill();
+                                vncProcess.Kill();
                                 vncIds.Remove(processID);
                             }
                         }
@@ -473,14 +473,14 @@ namespace RadioMonitor
         
         void timerWaitForPerseus_Tick(object sender, EventArgs e)
         {
-            Console.WriteLine("Responding: " + p.Responding + " | Id: " + p.Id + "| startTime: " + p.StartTime);
+            Console.WriteLine("Responding: " + vncProcess.Responding + " | Id: " + vncProcess.Id + "| startTime: " + vncProcess.StartTime);
             // The timer keeps ticking until the viewer responds, and then stops itself so the menu
             // edits run once.
-            if (p.Responding)
+            if (vncProcess.Responding)
             {
                 timerWaitForPerseus.Stop();
                 
-                IntPtr hWndMenu = GetSystemMenu(p.MainWindowHandle, false);
+                IntPtr hWndMenu = GetSystemMenu(vncProcess.MainWindowHandle, false);
                 // MainWindowHandle is zero until the viewer has a main window. GetSystemMenu then
                 // returns zero and the edits are skipped.
                 if (hWndMenu != IntPtr.Zero)
@@ -491,7 +491,7 @@ namespace RadioMonitor
                     DeleteMenu(hWndMenu, SC_KEYMENU, MF_REMOVE);
                 }
                 
-                wm.setWindowText(p.MainWindowHandle, "Perseus Spectrum");
+                wm.setWindowText(vncProcess.MainWindowHandle, "Perseus Spectrum");
             }
         }
         

@@ -284,9 +284,9 @@ using System.Management;
             if (innerY < 0 || innerY > activeHeight) innerY = 0;
             System.Console.WriteLine("innerX: " + innerX + " - innerY: " + innerY);
 
-            // Only clicks inside the main window of p retune. e.X and e.Y must be in the same
-            // screen coordinates as w.rect for these subtractions to hold.
-            if (w.hWnd == p.MainWindowHandle && innerX != 0 && innerY != 0)
+            // Only clicks inside the main window of vncProcess retune. e.X and e.Y must be in the
+            // same screen coordinates as w.rect for these subtractions to hold.
+            if (w.hWnd == vncProcess.MainWindowHandle && innerX != 0 && innerY != 0)
             {
                 System.Console.WriteLine("Inside VNC");
                 System.Console.WriteLine("X: " + innerX + " - Y: " + (e.Y - w.rect.Top));
@@ -371,8 +371,8 @@ using System.Management;
             if (innerY < 0 || innerY > activeHeight) innerY = 0;
 
             // This uses the same hit test and margins as the click handler, so the wheel acts only
-            // over the spectrum area of the main window of p.
-            if (w.hWnd == p.MainWindowHandle && innerX != 0 && innerY != 0)
+            // over the spectrum area of the main window of vncProcess.
+            if (w.hWnd == vncProcess.MainWindowHandle && innerX != 0 && innerY != 0)
             {
                 // Wheel up calls span down and wheel down calls span up. A Delta of 0 counts as
                 // down.

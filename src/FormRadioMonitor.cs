@@ -154,7 +154,7 @@ namespace RadioMonitor
         private String localVnc = "";
         private String vncLocalConfigTemplate = "";
         private String vncConfigFile = "";
-        private Process p = null;
+        private Process vncProcess = null;
         private int processID = 0;
         #endregion
 

@@ -239,7 +239,7 @@ namespace RadioMonitor.Tests
                 string id = CurrentSession.getInstance().Id;
                 WebReference.radio other = radio.Client();
                 Ui.Toggle(Ui.Get<CheckBox>(main, "checkBoxSpectrum"));
-                Process viewer = Ui.Get<Process>(main, "p");
+                Process viewer = Ui.Get<Process>(main, "vncProcess");
                 Assert.False(viewer.WaitForExit(3000), "the viewer ended");
                 Assert.Contains("host=127.0.0.1\r\n", File.ReadAllText(Path.Combine("vnc", "Guest.vnc")));
 
