@@ -269,12 +269,12 @@ using System.Management;
             {
                 framesize = SystemInformation.BorderSize;
             }
-            long dialOffset = (long) 10700000;
+            long dialOffset = 10700000;
             int activeWidth = w.rect.Right - w.rect.Left - (framesize.Width * 2) - offsetNotClientArea.Right - offsetNotClientArea.Left;
             int activeHeight = w.rect.Bottom - w.rect.Top - (framesize.Height * 2) - SystemInformation.CaptionHeight - offsetNotClientArea.Top - offsetNotClientArea.Bottom; // work, but not really propper
 
             System.Console.WriteLine("activeWidth: " + activeWidth + " - activeHeight: " + activeHeight);
-            long offsetX = (long)2;
+            long offsetX = 2;
             long innerX = e.X - w.rect.Left - framesize.Width - offsetX;
             long innerY = e.Y - w.rect.Top - SystemInformation.CaptionHeight - framesize.Height - offsetNotClientArea.Top;
 
@@ -304,12 +304,12 @@ using System.Management;
                 // left of the true middle.
                 int deltaFromCenter = (halfSpan - (int)innerX); // deltaFromCenter is negative when mouse cursor X is higher than spectrum center
                                                               // deltaFromCenter is positive when mouse cursor X is lower than spectrum center
-                long miHz = 0;
+                long clickedFrequency = 0;
                 System.Console.WriteLine("Delta: "+deltaFromCenter);
-                miHz = dialOffset - deltaFromCenter * pixelInHz;
-                System.Console.WriteLine("Frequency: "+ miHz);
-                miHz = (long)currentFrequency + deltaFromCenter * pixelInHz;
-                System.Console.WriteLine("Frequency: " + miHz);
+                clickedFrequency = dialOffset - deltaFromCenter * pixelInHz;
+                System.Console.WriteLine("Frequency: "+ clickedFrequency);
+                clickedFrequency = (long)currentFrequency + deltaFromCenter * pixelInHz;
+                System.Console.WriteLine("Frequency: " + clickedFrequency);
 
                 if (innerX != 0 && innerY != 0)
                 {
@@ -322,20 +322,20 @@ using System.Management;
                     long deltaFromCenterStepZoomLevelHzLong = (long) Math.Round(deltaFromCenterStepZoomLevelHz);
                     long deltaFromCenterStepZoomLevelAndFractionHzLong = (long) Math.Round(deltaFromCenterStepZoomLevelAndFractionHz);
 
-                    long veroFrequency = (long)currentFrequency + deltaFromCenter * pixelInHz;
-                    long myTestedFrequency = (long)currentFrequency + deltaFromCenterStepZoomLevelHzLong * long.Parse(currentTuningStep[currentTuningStepIndex * 2].ToString());
+                    long exactFrequency = (long)currentFrequency + deltaFromCenter * pixelInHz;
+                    long stepFrequency = (long)currentFrequency + deltaFromCenterStepZoomLevelHzLong * long.Parse(currentTuningStep[currentTuningStepIndex * 2].ToString());
                     // Only this result is used. The offset is rounded to a grid of the step
                     // divided by perseusSpectrumRemoteControlTuningStepFraction, and here that
                     // division is integer, so the step should be a multiple of the fraction.
                     // Example: 200 Hz per pixel and delta 51 px give 10200 Hz; step 1000 with
                     // fraction 4 gives a 250 Hz grid, 10200 / 250 = 40.8 rounds to 41, so the new
                     // frequency is currentFrequency + 10250.
-                    long myTestedFrequency2 = (long) currentFrequency + deltaFromCenterStepZoomLevelAndFractionHzLong * (long.Parse(currentTuningStep[currentTuningStepIndex * 2].ToString()) / perseusSpectrumRemoteControlTuningStepFraction);
+                    long fractionStepFrequency = (long) currentFrequency + deltaFromCenterStepZoomLevelAndFractionHzLong * (long.Parse(currentTuningStep[currentTuningStepIndex * 2].ToString()) / perseusSpectrumRemoteControlTuningStepFraction);
 
                     // The clicked frequency is committed through the digit entry tick as if it had
                     // been typed, and then keyboard focus goes back to matrixControl1.
-                    inputFrequency = myTestedFrequency2.ToString();
-                    DisplayFrequency = inputFrequency.ToString();
+                    inputFrequency = fractionStepFrequency.ToString();
+                    DisplayFrequency = inputFrequency;
 
                     timerEditFrequencyInputDigit_Tick(null, null);
                     this.matrixControl1.Focus();
