@@ -544,7 +544,7 @@ namespace RadioMonitor
             this.timerSession.Tick += new System.EventHandler(this.timerSession_Tick);
             // timerEditFrequencyInsertDigits
             this.timerEditFrequencyInsertDigits.Interval = 5000;
-            this.timerEditFrequencyInsertDigits.Tick += new System.EventHandler(this.timerEditFrequencyInputDigit_Tick);
+            this.timerEditFrequencyInsertDigits.Tick += new System.EventHandler(this.timerEditFrequencyInsertDigits_Tick);
             // timerCancelInputMode
             this.timerCancelInputMode.Interval = 1000;
             this.timerCancelInputMode.Tick += new System.EventHandler(this.timerCancelInputMode_Tick);

@@ -191,7 +191,7 @@ namespace RadioMonitor
         private void buttonKeyEnter_Click(object sender, EventArgs e)
         {
             if ((timerEditFrequencyInsertDigits.Enabled || timerEditFrequencyButtonsUpDown.Enabled) && !inputFrequency.Equals(""))
-                timerEditFrequencyInputDigit_Tick(null, null);
+                timerEditFrequencyInsertDigits_Tick(null, null);
         }
 
         /// <summary>

@@ -337,7 +337,7 @@ using System.Management;
                     inputFrequency = fractionStepFrequency.ToString();
                     DisplayFrequency = inputFrequency;
 
-                    timerEditFrequencyInputDigit_Tick(null, null);
+                    timerEditFrequencyInsertDigits_Tick(null, null);
                     this.matrixControl1.Focus();
 
                 }

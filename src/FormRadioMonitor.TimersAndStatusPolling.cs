@@ -455,8 +455,8 @@ namespace RadioMonitor
                 else
                 {
                     timerSession.Tag = timeDiff;
-                    double minutes = Math.Floor(((double)timeDiff) / 60.0);
-                    double seconds = ((double)timeDiff) - minutes * 60.0;
+                    double minutes = Math.Floor(timeDiff / 60.0);
+                    double seconds = timeDiff - minutes * 60.0;
                     labelTime.Text = (minutes < 10 ? "0" : "") + minutes + ":" + (seconds < 10 ? "0" : "") + seconds;
                     // The label is white at 5 minutes or more, red under 1 minute, and yellow
                     // between those.
@@ -470,7 +470,7 @@ namespace RadioMonitor
             }
         }
 
-        private void timerEditFrequencyInputDigit_Tick(object sender, EventArgs e)
+        private void timerEditFrequencyInsertDigits_Tick(object sender, EventArgs e)
         {
             panelDisplayMiddle.BackColor = panelDisplayOutside.BackColor;
             if (timerEditFrequencyButtonsUpDown.Enabled || timerEditFrequencyMouseWheel.Enabled)
@@ -653,9 +653,9 @@ namespace RadioMonitor
                     wsClient.ws.getStatusAsync(session.Id, callTime.Ticks);
                 }
 
-                DateTime a = DateTime.Now;
-                TimeSpan ticksTime = a.Subtract(callTime);
-                string callSeconds = (ticksTime.Seconds < 10 ? "0" : "") + ticksTime.Seconds + "." + ticksTime.Milliseconds;
+                DateTime issuedTime = DateTime.Now;
+                TimeSpan callDuration = issuedTime.Subtract(callTime);
+                string callSeconds = (callDuration.Seconds < 10 ? "0" : "") + callDuration.Seconds + "." + callDuration.Milliseconds;
                 // Only consecutive failures count. Any request issued without a WebException
                 // resets the count.
                 consecutiveConnectionErrors = 0;
@@ -711,17 +711,17 @@ namespace RadioMonitor
                 CurrentSession session = CurrentSession.getInstance();
                 // Reading Result on a failed async call throws the call's error wrapped in a
                 // TargetInvocationException, so server errors surface here and are only logged.
-                StatusLite statusL = ((getStatusLiteCompletedEventArgs)e).Result;
+                StatusLite statusLite = ((getStatusLiteCompletedEventArgs)e).Result;
 
-                updateSignalLevel(statusL.signalStrength);
-                if (statusL.squelchOpen)
+                updateSignalLevel(statusLite.signalStrength);
+                if (statusLite.squelchOpen)
                 {
                     squelchClosedCount = 0;
                     // switch on signal icon
                     pictureBoxSignal.Image = Properties.Resources.Signal_ON;
                     // switch on audio if we have to do it ;)
                     if (!checkBoxMute.Checked &&
-                        (session.AccessLevel.Equals("admin") || !statusL.crypt) &&
+                        (session.AccessLevel.Equals("admin") || !statusLite.crypt) &&
                         !session.vlc.IsPlaying)
                     {
                         session.vlc.Play();
@@ -746,12 +746,12 @@ namespace RadioMonitor
                 // A non-admin hearing an encrypted channel is stopped whatever the squelch state.
                 // The Play guard above uses the same condition, so audio is not restarted on the
                 // next open report.
-                if (!session.AccessLevel.Equals("admin") && statusL.crypt)
+                if (!session.AccessLevel.Equals("admin") && statusLite.crypt)
                 {
                     session.vlc.Stop();
                 }
                 // Encryption state
-                if (statusL.crypt)
+                if (statusLite.crypt)
                 {
                     pictureBoxPrivate.Image = Properties.Resources.Private_ON;
                 }
@@ -762,10 +762,10 @@ namespace RadioMonitor
 
                 // this will never turn off
                 pictureBoxAudio.Image = Properties.Resources.Audio_ON;
-                labelAudio.Text = statusL.bitrate + " Kbps";
+                labelAudio.Text = statusLite.bitrate + " Kbps";
                 // int.Parse throws on a non-numeric bitrate, and the generic catch below only logs
                 // it. The label has already been updated by then.
-                currentBitRate = int.Parse(statusL.bitrate);
+                currentBitRate = int.Parse(statusLite.bitrate);
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
