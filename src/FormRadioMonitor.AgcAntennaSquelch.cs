@@ -45,13 +45,13 @@ namespace RadioMonitor {
                     try {
                         // setAGC blocks and returns the mode actually in effect. The other
                         // controls use Async calls instead.
-                        AGCmode rx = wsClient.ws.setAGC(cs.Id, AGCmode.MIDDLE);
-                        if (rx == AGCmode.MIDDLE) {
+                        AGCmode appliedMode = wsClient.ws.setAGC(cs.Id, AGCmode.MIDDLE);
+                        if (appliedMode == AGCmode.MIDDLE) {
                             lastAGCMode = AGCmode.MIDDLE;
                         } else {
                             // The server applied a different mode from the one requested, so the
                             // selection moves to the mode it reports.
-                            rollbackAGCMode((int)rx);
+                            rollbackAGCMode((int)appliedMode);
                         }
                     } catch (SoapHeaderException ex) {
                         // Only SoapHeaderException is caught; any other exception from the call
@@ -94,11 +94,11 @@ namespace RadioMonitor {
             if (radioButtonAGCSlow.Checked) {
                 if (!updating) {
                     try {
-                        AGCmode rx = wsClient.ws.setAGC(cs.Id, AGCmode.SLOW);
-                        if (rx == AGCmode.SLOW) {
+                        AGCmode appliedMode = wsClient.ws.setAGC(cs.Id, AGCmode.SLOW);
+                        if (appliedMode == AGCmode.SLOW) {
                             lastAGCMode = AGCmode.SLOW;
                         } else {
-                            rollbackAGCMode((int)rx);
+                            rollbackAGCMode((int)appliedMode);
                         }
                     } catch (SoapHeaderException ex) {
                         if (ex.Message.Equals("ERROR__SCAN_IN_PROGRESS")) {

@@ -667,14 +667,14 @@ namespace RadioMonitor
                             // setAGC is a blocking call that returns the mode the receiver ended
                             // up in. When that differs from the request, the UI is rolled back to
                             // the returned mode, passed as its integer value.
-                            AGCmode ret = wsClient.ws.setAGC(session.Id, AGCmode.OFF);
-                            if (ret == AGCmode.OFF)
+                            AGCmode appliedMode = wsClient.ws.setAGC(session.Id, AGCmode.OFF);
+                            if (appliedMode == AGCmode.OFF)
                             {
                                 lastAGCMode = AGCmode.OFF;
                             }
                             else
                             {
-                                rollbackAGCMode(((int)ret));
+                                rollbackAGCMode((int)appliedMode);
                             }
                         }
                         catch (SoapHeaderException soapHeaderEx)
@@ -732,14 +732,14 @@ namespace RadioMonitor
                         {
                             // Same flow as the OFF handler with AGCmode.FAST. lastAGCMode changes
                             // only when the receiver reports FAST.
-                            AGCmode ret = wsClient.ws.setAGC(session.Id, AGCmode.FAST);
-                            if (ret == AGCmode.FAST)
+                            AGCmode appliedMode = wsClient.ws.setAGC(session.Id, AGCmode.FAST);
+                            if (appliedMode == AGCmode.FAST)
                             {
                                 lastAGCMode = AGCmode.FAST;
                             }
                             else
                             {
-                                rollbackAGCMode(((int)ret));
+                                rollbackAGCMode((int)appliedMode);
                             }
                         }
                         catch (SoapHeaderException soapHeaderEx)

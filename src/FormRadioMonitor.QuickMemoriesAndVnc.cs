@@ -686,12 +686,12 @@ namespace RadioMonitor
                                 currentFrequency, getCurrentMode().ToString(), getCurrentDigiMode(), getCurrentDigiModeName(), currentTuningStep[currentTuningStepIndex*2 + 1].ToString(), 
                                 currentIfBandwidth.ToString(), getCurrentAntenna(), "", "");
                 quickMemButtons[quickMemIndex].ForeColor = Color.Red;
-                string mySuffix = "";
+                string mode = "";
                 if (quickMemRadioStations[quickMemIndex].Mode != "RAW")
-                    mySuffix = quickMemRadioStations[quickMemIndex].Mode;
+                    mode = quickMemRadioStations[quickMemIndex].Mode;
                 else
-                    mySuffix = quickMemRadioStations[quickMemIndex].DigiModeName;
-                toolTip1.SetToolTip(quickMemButtons[quickMemIndex], "Freq.: " + quickMemRadioStations[quickMemIndex].Frequency + "Hz | Mode: " + mySuffix + " | BW: " + quickMemRadioStations[quickMemIndex].IfBw + " KHz | Ant.: " + quickMemRadioStations[quickMemIndex].Antenna);
+                    mode = quickMemRadioStations[quickMemIndex].DigiModeName;
+                toolTip1.SetToolTip(quickMemButtons[quickMemIndex], "Freq.: " + quickMemRadioStations[quickMemIndex].Frequency + "Hz | Mode: " + mode + " | BW: " + quickMemRadioStations[quickMemIndex].IfBw + " KHz | Ant.: " + quickMemRadioStations[quickMemIndex].Antenna);
                 
                 // Stored as six fields separated by '|':
                 // Frequency|Mode|DigiMode|DigiModeName|IfBw|Antenna. DigiModeName is radio button

@@ -414,10 +414,10 @@ namespace RadioMonitor
                         // Integer average of the 20 samples, e.g. a total of 1,290 gives 64. The
                         // buffer is cleared at exactly 20, so it never grows past that. Samples
                         // left from an earlier spell of type 3 count toward the next point.
-                        int t = 0;
+                        int total = 0;
                         for (int x=0; x < samples; x++ )
-                            t+= sMeterSamples[x];
-                            sMeterHistoryPanel1.enq(t/samples);
+                            total+= sMeterSamples[x];
+                            sMeterHistoryPanel1.enq(total/samples);
                             sMeterSamples.Clear();
                     }
                 }                
@@ -577,14 +577,14 @@ namespace RadioMonitor
             preScanFrequency = _status.frequency;
             // The even entry of the current step pair is both the start offset and the scan step.
             // The cast to ulong below drops any fraction.
-            double if_sampling = double.Parse(currentTuningStep[(currentTuningStepIndex * 2)].ToString());
+            double scanStep = double.Parse(currentTuningStep[(currentTuningStepIndex * 2)].ToString());
 
 
             try
             {
                 // The scan starts one step above the current frequency and runs up to
                 // maxFrequency. The result is then polled by the timer.
-                wsClient.ws.scanFreq(session.Id, frequency + (ulong)if_sampling, maxFrequency, _status.rxmode, if_sampling, knobControlSquelch.Value, att, _status.bandwidth);
+                wsClient.ws.scanFreq(session.Id, frequency + (ulong)scanStep, maxFrequency, _status.rxmode, scanStep, knobControlSquelch.Value, att, _status.bandwidth);
                 DisplayFrequency = "";
                 pictureBoxScan.Image = RadioMonitor.Properties.Resources.Scan_ON;
 
@@ -620,14 +620,14 @@ namespace RadioMonitor
 
             ulong frequency = _status.frequency;
             preScanFrequency = _status.frequency;
-            double if_sampling = double.Parse(currentTuningStep[(currentTuningStepIndex * 2)].ToString());
+            double scanStep = double.Parse(currentTuningStep[(currentTuningStepIndex * 2)].ToString());
 
 
             try
             {
                 // The scan starts one step below the current frequency and runs down to
                 // minFrequency.
-                wsClient.ws.scanFreq(session.Id, frequency - (ulong)if_sampling, minFrequency, _status.rxmode, if_sampling, knobControlSquelch.Value, att, _status.bandwidth);
+                wsClient.ws.scanFreq(session.Id, frequency - (ulong)scanStep, minFrequency, _status.rxmode, scanStep, knobControlSquelch.Value, att, _status.bandwidth);
                 DisplayFrequency = "";
                 pictureBoxScan.Image = RadioMonitor.Properties.Resources.Scan_ON;
                 timerGetScanResult.Start();
