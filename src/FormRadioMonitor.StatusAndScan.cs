@@ -406,7 +406,7 @@ namespace RadioMonitor
 
             if (displayEnabled)
             {
-                if (displayType == 3)
+                if (displayType == (int)DisplayTypes.history)
                 {
                     sMeterSamples.Add(value);
                     if (sMeterSamples.Count == samples)

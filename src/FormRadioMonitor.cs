@@ -82,7 +82,7 @@ namespace RadioMonitor
         public WSClient wsClient;
         public int frequency = 0;
         public int currentColor = 0;
-        public int displayType = 3;   //0:LCD_NORMAL, 1:LCD_flip, 2:7SEGMENT, 3:SPECTRUM
+        public int displayType = (int)DisplayTypes.history;   //0:none, 1:spectrum, 2:scope, 3:history (DisplayTypes)
         public bool displayEnabled = true;
         public bool minimizeToTray = false;
         public String saveToFilePath = "";
@@ -651,15 +651,15 @@ namespace RadioMonitor
         {
             if (this.displayEnabled)
             {
-                if (this.displayType == 3)
+                if (this.displayType == (int)DisplayTypes.history)
                 {
                     this.sMeterHistoryPanel1.Visible = true;
                 }
-                else if (this.displayType == 2)
+                else if (this.displayType == (int)DisplayTypes.scope)
                 {
                     this.sMeterHistoryPanel1.Visible = false;
                 }
-                else if (this.displayType == 1)
+                else if (this.displayType == (int)DisplayTypes.spectrum)
                 {
                     this.sMeterHistoryPanel1.Visible = false;
                 }
