@@ -25,7 +25,7 @@ namespace RadioMonitor
     {
         /// <summary>
         /// Creates the form's controls and hooks up their events while layout is suspended, then
-        /// hands off to InitializeComponentPart2 through Part5 in that order.
+        /// hands off to the four Initialize methods called at its end, in that order.
         /// </summary>
         private void InitializeComponent()
         {
@@ -544,7 +544,7 @@ namespace RadioMonitor
             this.timerSession.Tick += new System.EventHandler(this.timerSession_Tick);
             // timerEditFrequencyInsertDigits
             this.timerEditFrequencyInsertDigits.Interval = 5000;
-            this.timerEditFrequencyInsertDigits.Tick += new System.EventHandler(this.timerEditFrequencyInputDigit_Tick);
+            this.timerEditFrequencyInsertDigits.Tick += new System.EventHandler(this.timerEditFrequencyInsertDigits_Tick);
             // timerCancelInputMode
             this.timerCancelInputMode.Interval = 1000;
             this.timerCancelInputMode.Tick += new System.EventHandler(this.timerCancelInputMode_Tick);
@@ -903,10 +903,10 @@ namespace RadioMonitor
             this.knobControlVolume.TabStop = false;
             this.knobControlVolume.Value = 51;
             this.knobControlVolume.ValueChanged += new RadioMonitorControls.ValueChangedEventHandler(this.knobControlVolume_ValueChanged);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeAudioSessionAndFrequencyPanels();
+            this.InitializeDisplayAntennaAndKeypadPanels();
+            this.InitializeModeAgcScanAndMemoryPanels();
+            this.InitializeFormAndResumeLayout();
 
         }
     }
