@@ -44,7 +44,7 @@ namespace RadioMonitor {
         /// <summary>
         /// Static, so each new Bookmarks form replaces the copy that every instance shares.
         /// </summary>
-        private static NumberFormatInfo ni = null;
+        private static NumberFormatInfo numberFormat = null;
 
         public List<Bookmark> bookmarkList = null;
         public List<ScanResult> scanResultList = null;
@@ -109,10 +109,10 @@ namespace RadioMonitor {
             System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.InstalledUICulture;
             // InstalledUICulture's NumberFormat is read-only and setting a separator on it throws,
             // so a writable clone is changed instead.
-            ni = (NumberFormatInfo)ci.NumberFormat.Clone();
+            numberFormat = (NumberFormatInfo)ci.NumberFormat.Clone();
             // Step values are written with the invariant culture (a "." separator), so saving must
             // parse them with "." whatever the machine locale is.
-            ni.NumberDecimalSeparator = ".";
+            numberFormat.NumberDecimalSeparator = ".";
 
             olvColumnFrequency.AspectGetter = delegate(Object x) {
                 return ((Bookmark)x).Frequency;
@@ -495,12 +495,12 @@ namespace RadioMonitor {
                     // This is the reverse of the read-side scaling. For example, "12.5 KHz"
                     // becomes 12500. The product must print as a whole number, because int.Parse
                     // rejects a fraction.
-                    val = (double.Parse(bookmark.Step.Replace(" MHz", ""), ni) * 1000000).ToString();
+                    val = (double.Parse(bookmark.Step.Replace(" MHz", ""), numberFormat) * 1000000).ToString();
                     val = int.Parse(val).ToString();
                 }
                 else if (bookmark.Step.Contains("KHz"))
 				{
-                    val = (double.Parse(bookmark.Step.Replace(" KHz", ""), ni) * 1000).ToString();
+                    val = (double.Parse(bookmark.Step.Replace(" KHz", ""), numberFormat) * 1000).ToString();
                     val = int.Parse(val).ToString();
                 }
                 else if (bookmark.Step.Contains("Hz"))
@@ -522,7 +522,7 @@ namespace RadioMonitor {
                 }
                 else if (bookmark.IfBw.Contains("KHz"))
 				{
-                    val = (double.Parse(bookmark.IfBw.Replace(" KHz", ""), ni) * 1000).ToString("0");
+                    val = (double.Parse(bookmark.IfBw.Replace(" KHz", ""), numberFormat) * 1000).ToString("0");
                 }
                 else if (bookmark.IfBw.Contains("Hz"))
 				{
@@ -530,7 +530,7 @@ namespace RadioMonitor {
                 }
                 else
 				{
-                    val = (double.Parse(bookmark.IfBw, ni) * 1000).ToString("0");
+                    val = (double.Parse(bookmark.IfBw, numberFormat) * 1000).ToString("0");
                 }
                 t1 = xmlDoc.CreateTextNode(val);
                 eBookmark.LastChild.AppendChild(e);
@@ -838,7 +838,7 @@ namespace RadioMonitor {
                         }
                         
                         // The receiver takes KHz, so "6 KHz" gives 6 and "500 Hz" gives 0.5.
-                        double ifBwKHz = Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), ni) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1);
+                        double ifBwKHz = Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), numberFormat) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1);
                         if (!(st.bandwidth == ifBwKHz)) wsClient.ws.setIFBandwidth(session.Id, ifBwKHz);
 
                         // This is the inverse of index*2+1. A step found at element 7 gives index
