@@ -440,52 +440,50 @@ namespace RadioMonitor {
         private bool saveStoredBookmarks() {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(this.bookmarksFileName);
-            List<Bookmark> result;
-            XmlElement eBookmark = xmlDoc.DocumentElement;
-            eBookmark.RemoveAll();
-            result = new List<Bookmark>();
+            XmlElement eBookmarks = xmlDoc.DocumentElement;
+            eBookmarks.RemoveAll();
             foreach (Bookmark bookmark in this.bookmarkList) {
                 // Category
                 string val = "";
                 // Each field below is appended to LastChild, meaning the bookmark element added
                 // just before, so the order of these steps must not change.
-                eBookmark = xmlDoc.DocumentElement;
+                eBookmarks = xmlDoc.DocumentElement;
                 XmlElement e = xmlDoc.CreateElement("bookmark");
-                eBookmark.AppendChild(e);
+                eBookmarks.AppendChild(e);
                 e = xmlDoc.CreateElement("category");
-                XmlText t1 = xmlDoc.CreateTextNode(bookmark.Category);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                XmlText text = xmlDoc.CreateTextNode(bookmark.Category);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Band
                 e = xmlDoc.CreateElement("band");
-                t1 = xmlDoc.CreateTextNode(bookmark.Band);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Band);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Name
                 e = xmlDoc.CreateElement("name");
-                t1 = xmlDoc.CreateTextNode(bookmark.Name);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Name);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Frequency
                 e = xmlDoc.CreateElement("frequency");
-                t1 = xmlDoc.CreateTextNode(bookmark.Frequency.ToString());
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Frequency.ToString());
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Mode
                 e = xmlDoc.CreateElement("mode");
-                t1 = xmlDoc.CreateTextNode(bookmark.Mode);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Mode);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Digi Mode
                 e = xmlDoc.CreateElement("digiMode");
-                t1 = xmlDoc.CreateTextNode(bookmark.DigiMode.ToString());
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.DigiMode.ToString());
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Digi Mode Name
                 e = xmlDoc.CreateElement("digiModeName");
-                t1 = xmlDoc.CreateTextNode(bookmark.DigiModeName);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.DigiModeName);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Step
                 e = xmlDoc.CreateElement("step");
                 // The MHz and KHz tests must come before Hz, because both of those strings contain
@@ -507,9 +505,9 @@ namespace RadioMonitor {
 				{
                     val = int.Parse(bookmark.Step.Replace(" Hz", "")).ToString();
                 }
-                t1 = xmlDoc.CreateTextNode(val);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(val);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
 
                 // IfBw
                 e = xmlDoc.CreateElement("ifBw");
@@ -532,28 +530,28 @@ namespace RadioMonitor {
 				{
                     val = (double.Parse(bookmark.IfBw, numberFormat) * 1000).ToString("0");
                 }
-                t1 = xmlDoc.CreateTextNode(val);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(val);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Antenna
                 e = xmlDoc.CreateElement("antenna");
-                t1 = xmlDoc.CreateTextNode(bookmark.Antenna.ToString());
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Antenna.ToString());
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Att
                 e = xmlDoc.CreateElement("att");
                 if (!(bookmark.Att.Equals("AUTO")))
 				{
                     val = bookmark.Att.Replace(" dB", "") + " dB";
                 }
-                t1 = xmlDoc.CreateTextNode(bookmark.Att);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Att);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Agc
                 e = xmlDoc.CreateElement("agc");
-                t1 = xmlDoc.CreateTextNode(bookmark.Agc);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Agc);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
             }
             xmlDoc.Save(this.bookmarksFileName);
             return true;
