@@ -8,7 +8,7 @@ namespace RadioMonitor
 {
 	public partial class BookmarkAddEdit : Form
 	{
-		private Bookmark b = null;
+		private Bookmark bookmark = null;
 		private bool newItem = false;
 		private bool connected = false;
 		// The DigiMode of each user mode listed at the end of the mode list.
@@ -18,11 +18,11 @@ namespace RadioMonitor
 		{
 			InitializeComponent();
 			this.buttonOk.DialogResult = DialogResult.OK;
-			this.b = new Bookmark();
+			this.bookmark = new Bookmark();
 			newItem = true;
 		}
 
-		public BookmarkAddEdit(Bookmark _b, bool _newItem, bool _connected)
+		public BookmarkAddEdit(Bookmark _bookmark, bool _newItem, bool _connected)
 		{
 			InitializeComponent();
 			connected = _connected;
@@ -30,10 +30,10 @@ namespace RadioMonitor
 			// that matches an existing item.
 			init(connected);
 			this.buttonOk.DialogResult = DialogResult.OK;
-			this.b = _b;
+			this.bookmark = _bookmark;
 			newItem = _newItem;
 
-			this.comboBoxAgc.Text = b.Agc;
+			this.comboBoxAgc.Text = bookmark.Agc;
 
 			int index = 0;
 			bool found = false;
@@ -41,7 +41,7 @@ namespace RadioMonitor
 			{
 				// Matches the first character of each item against the antenna number. Items look
 				// like "2 - name" or "2", so this only works for single-digit antennas.
-				if (comboBoxAntenna.Items[index].ToString().Substring(0, 1).Equals(b.Antenna.ToString())) found = true;
+				if (comboBoxAntenna.Items[index].ToString().Substring(0, 1).Equals(bookmark.Antenna.ToString())) found = true;
 				index++;
 			}
 
@@ -49,11 +49,11 @@ namespace RadioMonitor
 			if (found)
 				comboBoxAntenna.SelectedIndex = index - 1;
 			// Saved attenuation may lack the " dB" suffix the items use. AUTO is kept as it is.
-			if (b.Att.Equals("AUTO") == false && b.Att.Contains(" dB") == false) this.comboBoxAttenuation.Text = b.Att + " dB";
-			else this.comboBoxAttenuation.Text = b.Att;
-			this.comboBoxBand.Text = b.Band;
-			this.comboBoxCategory.Text = b.Category;
-			this.rmFrequencyTextBox.Frequency = b.Frequency.ToString();
+			if (bookmark.Att.Equals("AUTO") == false && bookmark.Att.Contains(" dB") == false) this.comboBoxAttenuation.Text = bookmark.Att + " dB";
+			else this.comboBoxAttenuation.Text = bookmark.Att;
+			this.comboBoxBand.Text = bookmark.Band;
+			this.comboBoxCategory.Text = bookmark.Category;
+			this.rmFrequencyTextBox.Frequency = bookmark.Frequency.ToString();
 			System.Globalization.NumberFormatInfo numberFormat = null;
 			System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.InstalledUICulture;
 			numberFormat = (System.Globalization.NumberFormatInfo)ci.NumberFormat.Clone();
@@ -61,16 +61,16 @@ namespace RadioMonitor
 			numberFormat.NumberDecimalSeparator = ".";
 
 			// A bandwidth in Hz, such as "500 Hz", is shown in KHz like the items.
-			double d = Double.Parse(b.IfBw.Replace(" KHz", "").Replace(" Hz", ""), System.Globalization.CultureInfo.InvariantCulture) / (b.IfBw.Contains(" Hz") ? 1000 : 1);
+			double d = Double.Parse(bookmark.IfBw.Replace(" KHz", "").Replace(" Hz", ""), System.Globalization.CultureInfo.InvariantCulture) / (bookmark.IfBw.Contains(" Hz") ? 1000 : 1);
 
-			string ifBw = System.String.Format("{0:0.0} KHz", double.Parse(b.IfBw.Replace(" KHz", "").Replace(" Hz", ""), numberFormat) / (b.IfBw.Contains(" Hz") ? 1000 : 1));
+			string ifBw = System.String.Format("{0:0.0} KHz", double.Parse(bookmark.IfBw.Replace(" KHz", "").Replace(" Hz", ""), numberFormat) / (bookmark.IfBw.Contains(" Hz") ? 1000 : 1));
 			// String.Format uses the current culture and may write "2,5". Switching back to "."
 			// keeps the text matching the item list.
 			this.comboBoxIfBw.Text = ifBw.Replace(",", ".");
-			this.comboBoxMode.Text = b.Mode;
-			this.textBoxName.Text = b.Name;
+			this.comboBoxMode.Text = bookmark.Mode;
+			this.textBoxName.Text = bookmark.Name;
 
-			this.comboBoxStep.Text = b.Step;
+			this.comboBoxStep.Text = bookmark.Step;
 		}
 
 		private void init(bool _connected)
@@ -251,37 +251,37 @@ namespace RadioMonitor
 			}
 			else
 			{
-				b.Agc = this.comboBoxAgc.Text;
+				bookmark.Agc = this.comboBoxAgc.Text;
 				// "3 - name" gives 3. A plain "3" parses directly. With no item selected, because
 				// the list lacks the bookmark's antenna, the bookmark keeps its own.
 				if (this.comboBoxAntenna.SelectedIndex >= 0)
-					b.Antenna = int.Parse(this.comboBoxAntenna.Text.Split(new char[] { '-' })[0].Trim()); 
-				b.Att = this.comboBoxAttenuation.Text;
-				b.Band = this.comboBoxBand.Text;
-				b.Category = this.comboBoxCategory.Text;
-				b.Frequency = UInt64.Parse(this.rmFrequencyTextBox.Frequency);
+					bookmark.Antenna = int.Parse(this.comboBoxAntenna.Text.Split(new char[] { '-' })[0].Trim()); 
+				bookmark.Att = this.comboBoxAttenuation.Text;
+				bookmark.Band = this.comboBoxBand.Text;
+				bookmark.Category = this.comboBoxCategory.Text;
+				bookmark.Frequency = UInt64.Parse(this.rmFrequencyTextBox.Frequency);
 				// Drops the ".0" the combo shows: "3.0 KHz" is saved as "3 KHz". The constructor
 				// formats it back with one decimal. Like the antenna, a bandwidth the list lacks is
 				// kept.
 				if (this.comboBoxIfBw.SelectedIndex >= 0)
-					b.IfBw = this.comboBoxIfBw.Text.Replace(".0", ""); 
-				b.Mode = this.comboBoxMode.Text;
+					bookmark.IfBw = this.comboBoxIfBw.Text.Replace(".0", ""); 
+				bookmark.Mode = this.comboBoxMode.Text;
 
 				// The user modes listed last are saved as RAW with their DigiMode. With 10 items
 				// and both user modes, index 8 gives DigiMode 1 and index 9 gives 2.
 				if (comboBoxMode.SelectedIndex > comboBoxMode.Items.Count - userModes.Count - 1)
 				{
-					b.Mode = "RAW";
-					b.DigiMode = userModes[comboBoxMode.SelectedIndex - (comboBoxMode.Items.Count - userModes.Count)];
-					b.DigiModeName = comboBoxMode.Text;
+					bookmark.Mode = "RAW";
+					bookmark.DigiMode = userModes[comboBoxMode.SelectedIndex - (comboBoxMode.Items.Count - userModes.Count)];
+					bookmark.DigiModeName = comboBoxMode.Text;
 				}
 				
-				b.Name = this.textBoxName.Text;
+				bookmark.Name = this.textBoxName.Text;
 				if (this.comboBoxStep.SelectedIndex >= 0)
-					b.Step = this.comboBoxStep.Text;
+					bookmark.Step = this.comboBoxStep.Text;
 				// An edited bookmark is changed in place. Only new ones are appended.
 				if (newItem)
-					((Bookmarks)Owner).bookmarkList.Add(b);
+					((Bookmarks)Owner).bookmarkList.Add(bookmark);
 				Close();
 			}
 		}
