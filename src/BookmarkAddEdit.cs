@@ -104,16 +104,16 @@ namespace RadioMonitor
 				{
 					this.comboBoxAttenuation.Visible = true;
 					this.numericUpDownAttenuation.Visible = false;
-					string[] s = ri.antAttenuationValues.Split(';');
+					string[] attValues = ri.antAttenuationValues.Split(';');
 					this.comboBoxAttenuation.Items.Clear();
 					// AUTO always comes first, and the receiver's own AUTO is skipped so it is not
 					// listed twice.
 					this.comboBoxAttenuation.Items.Add("AUTO");
-					for (int i = 0; i < s.Length; i++)
+					for (int i = 0; i < attValues.Length; i++)
 					{
-						if (s[i].Equals("AUTO") == false)
+						if (attValues[i].Equals("AUTO") == false)
 						{
-							this.comboBoxAttenuation.Items.Add(s[i] + " dB");
+							this.comboBoxAttenuation.Items.Add(attValues[i] + " dB");
 						}
 					}
 				}
@@ -123,26 +123,26 @@ namespace RadioMonitor
 					this.numericUpDownAttenuation.Visible = true;
 				}
 
-				string[] _s = ri.ifBandwidth.Split(';');
+				string[] ifBwValues = ri.ifBandwidth.Split(';');
 				this.comboBoxIfBw.Items.Clear();
-				for (int i = 0; i < _s.Length; i++)
+				for (int i = 0; i < ifBwValues.Length; i++)
 				{
 					// Whole values get ".0" so "3" becomes "3.0 KHz", the same text the
 					// constructor produces.
-					if (_s[i].Split('.').Length == 1)
-						this.comboBoxIfBw.Items.Add(_s[i] + ".0 KHz");
+					if (ifBwValues[i].Split('.').Length == 1)
+						this.comboBoxIfBw.Items.Add(ifBwValues[i] + ".0 KHz");
 					else
-						this.comboBoxIfBw.Items.Add(_s[i] + " KHz");
+						this.comboBoxIfBw.Items.Add(ifBwValues[i] + " KHz");
 				}
 
 				if (ri.supportAGC == false) this.comboBoxAgc.Enabled = false; else this.comboBoxAgc.Enabled = true;
-				string[] s1 = ri.RXModes.Split(';');
+				string[] rxModes = ri.RXModes.Split(';');
 				this.comboBoxMode.Items.Clear();
-				for (int i = 0; i < s1.Length; i++)
+				for (int i = 0; i < rxModes.Length; i++)
 				{
 					// RAW is not offered directly. The user modes appended below come last, and the
 					// OK handler maps them to RAW.
-					if (s1[i] != WebReference.RXMode.RAW.ToString()) this.comboBoxMode.Items.Add(s1[i]);
+					if (rxModes[i] != WebReference.RXMode.RAW.ToString()) this.comboBoxMode.Items.Add(rxModes[i]);
 				}
 
 				if (ri.userMode1) this.comboBoxMode.Items.Add(ri.userMode1Text);
