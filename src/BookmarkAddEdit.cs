@@ -212,17 +212,17 @@ namespace RadioMonitor
 
 			// Owner must be a Bookmarks form, or this cast throws.
 			List<string> categoryList = ((Bookmarks)this.Owner).Categories;
-			foreach (string tmp in categoryList)
+			foreach (string category in categoryList)
 			{
-				this.comboBoxCategory.Items.Add(tmp);
+				this.comboBoxCategory.Items.Add(category);
 			}
 
 			this.comboBoxBand.Items.Clear();
 
-			List<string> bList = ((Bookmarks)this.Owner).Bands;
-			foreach (string tmp in bList)
+			List<string> bandList = ((Bookmarks)this.Owner).Bands;
+			foreach (string band in bandList)
 			{
-				this.comboBoxBand.Items.Add(tmp);
+				this.comboBoxBand.Items.Add(band);
 			}
 		}
 
@@ -232,10 +232,10 @@ namespace RadioMonitor
 		{
 			// Check for duplicate names
 			int index = ((Bookmarks)Owner).bookmarkList.FindIndex(
-			delegate(Bookmark tmp)
+			delegate(Bookmark other)
 			{
 				// Exact, case-sensitive name comparison.
-				return tmp.Name.Equals(this.textBoxName.Text);
+				return other.Name.Equals(this.textBoxName.Text);
 			}
 			);
 			
@@ -297,8 +297,8 @@ namespace RadioMonitor
 		public void validateInputFields()
 		{
 			// OK stays disabled while any of these fields is empty.
-			Boolean validateFlag = (this.textBoxName.Text.Equals("") || this.rmFrequencyTextBox.Text.Equals("") || this.comboBoxBand.Text.Equals("") || this.comboBoxMode.Text.Equals("") || this.comboBoxCategory.Text.Equals(""));
-			if (validateFlag)
+			Boolean fieldEmpty = (this.textBoxName.Text.Equals("") || this.rmFrequencyTextBox.Text.Equals("") || this.comboBoxBand.Text.Equals("") || this.comboBoxMode.Text.Equals("") || this.comboBoxCategory.Text.Equals(""));
+			if (fieldEmpty)
 			{
 				this.buttonOk.Enabled = false;
 			}
