@@ -44,7 +44,7 @@ namespace RadioMonitor {
         /// <summary>
         /// Static, so each new Bookmarks form replaces the copy that every instance shares.
         /// </summary>
-        private static NumberFormatInfo ni = null;
+        private static NumberFormatInfo numberFormat = null;
 
         public List<Bookmark> bookmarkList = null;
         public List<ScanResult> scanResultList = null;
@@ -109,10 +109,10 @@ namespace RadioMonitor {
             System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.InstalledUICulture;
             // InstalledUICulture's NumberFormat is read-only and setting a separator on it throws,
             // so a writable clone is changed instead.
-            ni = (NumberFormatInfo)ci.NumberFormat.Clone();
+            numberFormat = (NumberFormatInfo)ci.NumberFormat.Clone();
             // Step values are written with the invariant culture (a "." separator), so saving must
             // parse them with "." whatever the machine locale is.
-            ni.NumberDecimalSeparator = ".";
+            numberFormat.NumberDecimalSeparator = ".";
 
             olvColumnFrequency.AspectGetter = delegate(Object x) {
                 return ((Bookmark)x).Frequency;
@@ -440,52 +440,50 @@ namespace RadioMonitor {
         private bool saveStoredBookmarks() {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(this.bookmarksFileName);
-            List<Bookmark> result;
-            XmlElement eBookmark = xmlDoc.DocumentElement;
-            eBookmark.RemoveAll();
-            result = new List<Bookmark>();
+            XmlElement eBookmarks = xmlDoc.DocumentElement;
+            eBookmarks.RemoveAll();
             foreach (Bookmark bookmark in this.bookmarkList) {
                 // Category
                 string val = "";
                 // Each field below is appended to LastChild, meaning the bookmark element added
                 // just before, so the order of these steps must not change.
-                eBookmark = xmlDoc.DocumentElement;
+                eBookmarks = xmlDoc.DocumentElement;
                 XmlElement e = xmlDoc.CreateElement("bookmark");
-                eBookmark.AppendChild(e);
+                eBookmarks.AppendChild(e);
                 e = xmlDoc.CreateElement("category");
-                XmlText t1 = xmlDoc.CreateTextNode(bookmark.Category);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                XmlText text = xmlDoc.CreateTextNode(bookmark.Category);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Band
                 e = xmlDoc.CreateElement("band");
-                t1 = xmlDoc.CreateTextNode(bookmark.Band);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Band);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Name
                 e = xmlDoc.CreateElement("name");
-                t1 = xmlDoc.CreateTextNode(bookmark.Name);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Name);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Frequency
                 e = xmlDoc.CreateElement("frequency");
-                t1 = xmlDoc.CreateTextNode(bookmark.Frequency.ToString());
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Frequency.ToString());
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Mode
                 e = xmlDoc.CreateElement("mode");
-                t1 = xmlDoc.CreateTextNode(bookmark.Mode);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Mode);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Digi Mode
                 e = xmlDoc.CreateElement("digiMode");
-                t1 = xmlDoc.CreateTextNode(bookmark.DigiMode.ToString());
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.DigiMode.ToString());
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Digi Mode Name
                 e = xmlDoc.CreateElement("digiModeName");
-                t1 = xmlDoc.CreateTextNode(bookmark.DigiModeName);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.DigiModeName);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Step
                 e = xmlDoc.CreateElement("step");
                 // The MHz and KHz tests must come before Hz, because both of those strings contain
@@ -495,21 +493,21 @@ namespace RadioMonitor {
                     // This is the reverse of the read-side scaling. For example, "12.5 KHz"
                     // becomes 12500. The product must print as a whole number, because int.Parse
                     // rejects a fraction.
-                    val = (double.Parse(bookmark.Step.Replace(" MHz", ""), ni) * 1000000).ToString();
+                    val = (double.Parse(bookmark.Step.Replace(" MHz", ""), numberFormat) * 1000000).ToString();
                     val = int.Parse(val).ToString();
                 }
                 else if (bookmark.Step.Contains("KHz"))
 				{
-                    val = (double.Parse(bookmark.Step.Replace(" KHz", ""), ni) * 1000).ToString();
+                    val = (double.Parse(bookmark.Step.Replace(" KHz", ""), numberFormat) * 1000).ToString();
                     val = int.Parse(val).ToString();
                 }
                 else if (bookmark.Step.Contains("Hz"))
 				{
                     val = int.Parse(bookmark.Step.Replace(" Hz", "")).ToString();
                 }
-                t1 = xmlDoc.CreateTextNode(val);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(val);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
 
                 // IfBw
                 e = xmlDoc.CreateElement("ifBw");
@@ -522,7 +520,7 @@ namespace RadioMonitor {
                 }
                 else if (bookmark.IfBw.Contains("KHz"))
 				{
-                    val = (double.Parse(bookmark.IfBw.Replace(" KHz", ""), ni) * 1000).ToString("0");
+                    val = (double.Parse(bookmark.IfBw.Replace(" KHz", ""), numberFormat) * 1000).ToString("0");
                 }
                 else if (bookmark.IfBw.Contains("Hz"))
 				{
@@ -530,30 +528,30 @@ namespace RadioMonitor {
                 }
                 else
 				{
-                    val = (double.Parse(bookmark.IfBw, ni) * 1000).ToString("0");
+                    val = (double.Parse(bookmark.IfBw, numberFormat) * 1000).ToString("0");
                 }
-                t1 = xmlDoc.CreateTextNode(val);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(val);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Antenna
                 e = xmlDoc.CreateElement("antenna");
-                t1 = xmlDoc.CreateTextNode(bookmark.Antenna.ToString());
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Antenna.ToString());
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Att
                 e = xmlDoc.CreateElement("att");
                 if (!(bookmark.Att.Equals("AUTO")))
 				{
                     val = bookmark.Att.Replace(" dB", "") + " dB";
                 }
-                t1 = xmlDoc.CreateTextNode(bookmark.Att);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Att);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
                 // Agc
                 e = xmlDoc.CreateElement("agc");
-                t1 = xmlDoc.CreateTextNode(bookmark.Agc);
-                eBookmark.LastChild.AppendChild(e);
-                eBookmark.LastChild.LastChild.AppendChild(t1);
+                text = xmlDoc.CreateTextNode(bookmark.Agc);
+                eBookmarks.LastChild.AppendChild(e);
+                eBookmarks.LastChild.LastChild.AppendChild(text);
             }
             xmlDoc.Save(this.bookmarksFileName);
             return true;
@@ -838,7 +836,7 @@ namespace RadioMonitor {
                         }
                         
                         // The receiver takes KHz, so "6 KHz" gives 6 and "500 Hz" gives 0.5.
-                        double ifBwKHz = Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), ni) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1);
+                        double ifBwKHz = Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), numberFormat) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1);
                         if (!(st.bandwidth == ifBwKHz)) wsClient.ws.setIFBandwidth(session.Id, ifBwKHz);
 
                         // This is the inverse of index*2+1. A step found at element 7 gives index
