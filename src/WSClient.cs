@@ -18,9 +18,6 @@ namespace RadioMonitor
 
         private WSClient()
         {
-            Session currentSession = new Session();
-
-
             ws = new radio();
         }
 
