@@ -424,13 +424,10 @@ namespace RadioMonitor
                             (Owner as FormRadioMonitor).loginTime = DateTime.Now.Ticks;
                             (Owner as FormRadioMonitor).sessionTimeoutTime = (Owner as FormRadioMonitor).loginTime + currentSession.SessionLength * TimeSpan.TicksPerSecond;
 
-                            DateTime a = new DateTime((Owner as FormRadioMonitor).loginTime);
-                            DateTime b = new DateTime((Owner as FormRadioMonitor).sessionTimeoutTime);
+                            double minutes = Math.Floor(currentSession.SessionLength / 60.0);
+                            double seconds = (currentSession.SessionLength - (minutes * 60));
 
-                            double d1 = Math.Floor(currentSession.SessionLength / 60.0);
-                            double d2 = (currentSession.SessionLength - (d1 * 60));
-
-                            (Owner as FormRadioMonitor).labelTime.Text = (d1 < 10 ? "0" : "") + d1 + ":" + (d2 < 10 ? "0" : "") + d2;
+                            (Owner as FormRadioMonitor).labelTime.Text = (minutes < 10 ? "0" : "") + minutes + ":" + (seconds < 10 ? "0" : "") + seconds;
                             (Owner as FormRadioMonitor).timerSession.Tag = currentSession.SessionLength;
                             (Owner as FormRadioMonitor).timerSession.Start();
 
@@ -672,9 +669,8 @@ namespace RadioMonitor
                             
                             
                             currentSession.vlc.ClearPlayList();
-                            string[] tmp = currentSession.vlcInitOptions.ToArray();
                             
-                            currentSession.vlc.AddToPlayList(currentSession.RadioInfo.streamURL, "", tmp);
+                            currentSession.vlc.AddToPlayList(currentSession.RadioInfo.streamURL, "", currentSession.vlcInitOptions.ToArray());
                             currentSession.vlc.Play();
                             
                             (Owner as FormRadioMonitor).buttonRecordStart.Enabled = true;
@@ -784,7 +780,6 @@ namespace RadioMonitor
                         if (ex.Message.Equals("RADIO_LOCKED"))
                         {
                             double min = Math.Floor(double.Parse(ex.Detail.InnerText)/60);
-                            double sec = double.Parse(ex.Detail.InnerText) - (min*60);
                             string lockmsg = "";
                             
                             if (min >1) 
@@ -833,9 +828,9 @@ namespace RadioMonitor
                     }
                 }
             }
-            catch (System.Net.WebException ex_bk)
+            catch (System.Net.WebException ex)
             {
-                MessageBox.Show(this, "Network Error.\n\nDetails: " + ex_bk.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, "Network Error.\n\nDetails: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (System.UriFormatException ex)
             {
