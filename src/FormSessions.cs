@@ -394,7 +394,7 @@ namespace RadioMonitor
                         currentSession = CurrentSession.getInstance();
                         currentSession.vlcInitOptions = new List<String>();
 
-                        ((Owner as FormRadioMonitor).knobControlVolume as Control).Enabled = true;
+                        (Owner as FormRadioMonitor).knobControlVolume.Enabled = true;
                         (Owner as FormRadioMonitor).checkBoxMute.Enabled = true;
                         (Owner as FormRadioMonitor).knobControlVolume.PointerColor = Color.Red;
                         (Owner as FormRadioMonitor).knobControlVolume.ForeColor = Color.Black;
@@ -483,7 +483,7 @@ namespace RadioMonitor
 
                                 if (currentSession.RadioInfo.supportIFShift)
                                 {
-                                    ((Owner as FormRadioMonitor).knobControlIfShift as Control).Enabled = true;
+                                    (Owner as FormRadioMonitor).knobControlIfShift.Enabled = true;
                                     (Owner as FormRadioMonitor).knobControlIfShift.PointerColor = Color.Red;
                                     (Owner as FormRadioMonitor).knobControlIfShift.ForeColor = Color.Black;
                                     (Owner as FormRadioMonitor).labelIfShiftLeft.ForeColor = Color.Black;
@@ -511,7 +511,7 @@ namespace RadioMonitor
                                 if (currentSession.RadioInfo.supportSquelch)
                                 {
                                     (Owner as FormRadioMonitor).checkBoxMonitor.Enabled = true;
-                                    ((Owner as FormRadioMonitor).knobControlSquelch as Control).Enabled = true;
+                                    (Owner as FormRadioMonitor).knobControlSquelch.Enabled = true;
                                     (Owner as FormRadioMonitor).knobControlSquelch.PointerColor = Color.Red;
                                     (Owner as FormRadioMonitor).knobControlSquelch.ForeColor = Color.Black;
                                     (Owner as FormRadioMonitor).labelSquelchMin.ForeColor = Color.Black;
@@ -716,7 +716,7 @@ namespace RadioMonitor
                         (Owner as FormRadioMonitor).pictureBoxMode.Image = RadioMonitor.Properties.Resources.Mode_ON;
                         (Owner as FormRadioMonitor).pictureBoxTS.Image = RadioMonitor.Properties.Resources.TS_ON;
 
-                        ((Owner as FormRadioMonitor).knobControlVolume as Control).Enabled = true;
+                        (Owner as FormRadioMonitor).knobControlVolume.Enabled = true;
                         (Owner as FormRadioMonitor).checkBoxMute.Enabled = true;
                         (Owner as FormRadioMonitor).knobControlVolume.PointerColor = Color.Red;
 
