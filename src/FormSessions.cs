@@ -36,7 +36,6 @@ namespace RadioMonitor
                 }
             }
             storedSessions = readStoredSession();
-            listViewSessions.Tag = new List<Session>();
             listViewSessions.Tag = storedSessions;
 
             for (int i = 0; i < storedSessions.Count; i++)
@@ -186,12 +185,10 @@ namespace RadioMonitor
             XmlNodeList xmlNodeList = xmlDoc.GetElementsByTagName("sessions");
             XmlNodeList xmlSessions = xmlNodeList[0].ChildNodes;
             {
-                List<Session> sessions = new List<Session>();
                 int i = 0;
                 int j = 0;
                 for (i = 0; i < xmlSessions.Count && !alreadyExists; i++)
                 {
-                    Session session = new Session();
                     XmlNodeList xmlNode = xmlSessions[i].ChildNodes;
                     j = 0;
                     for (; j < xmlNode.Count && !alreadyExists; j++)
@@ -311,11 +308,8 @@ namespace RadioMonitor
                     XmlNodeList xmlSessions = xmlNodeList[0].ChildNodes;
                     if (xmlSessions.Count > 0)
                     {
-                        List<Session> sessions = new List<Session>();
-
                         for (int i = 0; i < xmlSessions.Count && !alreadyExist; i++)
                         {
-                            Session session = new Session();
                             XmlNodeList xmlNode = xmlSessions[i].ChildNodes;
                             for (int j = 0; j < xmlNode.Count && !alreadyExist; j++)
                             {
