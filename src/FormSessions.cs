@@ -59,12 +59,12 @@ namespace RadioMonitor
                 for (int i = 0; i < xmlSessions.Count; i++)
                 {
                     Session session = new Session();
-                    XmlNodeList xmlNode = xmlSessions[i].ChildNodes;
+                    XmlNodeList xmlFields = xmlSessions[i].ChildNodes;
 
-                    for (int j = 0; j < xmlNode.Count; j++)
+                    for (int j = 0; j < xmlFields.Count; j++)
                     {
-                        string value = xmlNode[j].InnerText;
-                        string nodename = xmlNode[j].Name;
+                        string value = xmlFields[j].InnerText;
+                        string nodename = xmlFields[j].Name;
 
                         if (nodename.Equals("name"))
                         {
@@ -189,12 +189,12 @@ namespace RadioMonitor
                 int j = 0;
                 for (i = 0; i < xmlSessions.Count && !alreadyExists; i++)
                 {
-                    XmlNodeList xmlNode = xmlSessions[i].ChildNodes;
+                    XmlNodeList xmlFields = xmlSessions[i].ChildNodes;
                     j = 0;
-                    for (; j < xmlNode.Count && !alreadyExists; j++)
+                    for (; j < xmlFields.Count && !alreadyExists; j++)
                     {
-                        string value = xmlNode[j].InnerText;
-                        string nodename = xmlNode[j].Name;
+                        string value = xmlFields[j].InnerText;
+                        string nodename = xmlFields[j].Name;
 
                         if (nodename.Equals("name"))
                         {
@@ -207,38 +207,38 @@ namespace RadioMonitor
                 }
                 if (alreadyExists)
                 {
-                    XmlNodeList xmlNode = xmlSessions[i - 1].ChildNodes;
+                    XmlNodeList xmlFields = xmlSessions[i - 1].ChildNodes;
                     j = 0;
-                    for (; j < xmlNode.Count; j++)
+                    for (; j < xmlFields.Count; j++)
                     {
-                        string nodename = xmlNode[j].Name;
+                        string nodename = xmlFields[j].Name;
 
                         if (nodename.Equals("name"))
                         {
-                            xmlNode[j].InnerText = textBoxSessionName.Text;
+                            xmlFields[j].InnerText = textBoxSessionName.Text;
                         }
                         else if (nodename.Equals("wsUrl"))
                         {
-                            xmlNode[j].InnerText = textBoxUrl.Text;
+                            xmlFields[j].InnerText = textBoxUrl.Text;
                         }
                         else if (nodename.Equals("guest"))
                         {
                             if (checkBoxGuest.Checked)
                             {
-                                xmlNode[j].InnerText = "true";
+                                xmlFields[j].InnerText = "true";
                             }
                             else
                             {
-                                xmlNode[j].InnerText = "false";
+                                xmlFields[j].InnerText = "false";
                             }
                         }
                         else if (nodename.Equals("username"))
                         {
-                            xmlNode[j].InnerText = checkBoxGuest.Checked ? "" : textBoxUserName.Text;
+                            xmlFields[j].InnerText = checkBoxGuest.Checked ? "" : textBoxUserName.Text;
                         }
                         else if (nodename.Equals("password"))
                         {
-                            xmlNode[j].InnerText = checkBoxGuest.Checked ? "" : textBoxPassword.Text;
+                            xmlFields[j].InnerText = checkBoxGuest.Checked ? "" : textBoxPassword.Text;
                         }
                     }
                     
@@ -247,41 +247,41 @@ namespace RadioMonitor
                 {
                     
                         //costruisco il nodo XML di destinazione.
-                        System.Xml.XmlElement nodoVuoto = xmlDoc.DocumentElement;
-                        System.Xml.XmlElement tempElement = xmlDoc.CreateElement("session");
-                        nodoVuoto.AppendChild(tempElement);
+                        System.Xml.XmlElement sessionsElement = xmlDoc.DocumentElement;
+                        System.Xml.XmlElement sessionElement = xmlDoc.CreateElement("session");
+                        sessionsElement.AppendChild(sessionElement);
 
-                        nodoVuoto = xmlDoc.DocumentElement;
+                        sessionsElement = xmlDoc.DocumentElement;
 
-                        System.Xml.XmlElement tempElement2 = xmlDoc.CreateElement("name");
-                        System.Xml.XmlText xmlnodetext = xmlDoc.CreateTextNode(textBoxSessionName.Text);
+                        System.Xml.XmlElement fieldElement = xmlDoc.CreateElement("name");
+                        System.Xml.XmlText fieldText = xmlDoc.CreateTextNode(textBoxSessionName.Text);
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
 
-                        tempElement2 = xmlDoc.CreateElement("wsUrl");
-                        xmlnodetext = xmlDoc.CreateTextNode(textBoxUrl.Text);
+                        fieldElement = xmlDoc.CreateElement("wsUrl");
+                        fieldText = xmlDoc.CreateTextNode(textBoxUrl.Text);
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
 
-                        tempElement2 = xmlDoc.CreateElement("guest");
-                        xmlnodetext = xmlDoc.CreateTextNode(checkBoxGuest.Checked ? "true" : "false");
+                        fieldElement = xmlDoc.CreateElement("guest");
+                        fieldText = xmlDoc.CreateTextNode(checkBoxGuest.Checked ? "true" : "false");
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
 
-                        tempElement2 = xmlDoc.CreateElement("username");
-                        xmlnodetext = xmlDoc.CreateTextNode(checkBoxGuest.Checked ? "" : textBoxUserName.Text);
+                        fieldElement = xmlDoc.CreateElement("username");
+                        fieldText = xmlDoc.CreateTextNode(checkBoxGuest.Checked ? "" : textBoxUserName.Text);
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
 
-                        tempElement2 = xmlDoc.CreateElement("password");
-                        xmlnodetext = xmlDoc.CreateTextNode(checkBoxGuest.Checked? "": textBoxPassword.Text);
+                        fieldElement = xmlDoc.CreateElement("password");
+                        fieldText = xmlDoc.CreateTextNode(checkBoxGuest.Checked? "": textBoxPassword.Text);
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
                 }
             }
             xmlDoc.Save(sessionsFileName);
@@ -302,26 +302,26 @@ namespace RadioMonitor
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.Load(sessionsFileName);
 
-                    XmlElement nodoVuoto = xmlDoc.DocumentElement;
-                    bool alreadyExist = false;
+                    XmlElement sessionsElement = xmlDoc.DocumentElement;
+                    bool removed = false;
                     XmlNodeList xmlNodeList = xmlDoc.GetElementsByTagName("sessions");
                     XmlNodeList xmlSessions = xmlNodeList[0].ChildNodes;
                     if (xmlSessions.Count > 0)
                     {
-                        for (int i = 0; i < xmlSessions.Count && !alreadyExist; i++)
+                        for (int i = 0; i < xmlSessions.Count && !removed; i++)
                         {
-                            XmlNodeList xmlNode = xmlSessions[i].ChildNodes;
-                            for (int j = 0; j < xmlNode.Count && !alreadyExist; j++)
+                            XmlNodeList xmlFields = xmlSessions[i].ChildNodes;
+                            for (int j = 0; j < xmlFields.Count && !removed; j++)
                             {
-                                string value = xmlNode[j].InnerText;
-                                string nodename = xmlNode[j].Name;
+                                string value = xmlFields[j].InnerText;
+                                string nodename = xmlFields[j].Name;
 
                                 if (nodename.Equals("name"))
                                 {
                                     if (value.Equals(listViewSessions.SelectedItems[0].Text))
                                     {
-                                        nodoVuoto.RemoveChild(xmlSessions[i]);
-                                        alreadyExist = true;
+                                        sessionsElement.RemoveChild(xmlSessions[i]);
+                                        removed = true;
                                     }
                                 }
                             }
