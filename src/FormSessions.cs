@@ -36,7 +36,6 @@ namespace RadioMonitor
                 }
             }
             storedSessions = readStoredSession();
-            listViewSessions.Tag = new List<Session>();
             listViewSessions.Tag = storedSessions;
 
             for (int i = 0; i < storedSessions.Count; i++)
@@ -60,12 +59,12 @@ namespace RadioMonitor
                 for (int i = 0; i < xmlSessions.Count; i++)
                 {
                     Session session = new Session();
-                    XmlNodeList xmlNode = xmlSessions[i].ChildNodes;
+                    XmlNodeList xmlFields = xmlSessions[i].ChildNodes;
 
-                    for (int j = 0; j < xmlNode.Count; j++)
+                    for (int j = 0; j < xmlFields.Count; j++)
                     {
-                        string value = xmlNode[j].InnerText;
-                        string nodename = xmlNode[j].Name;
+                        string value = xmlFields[j].InnerText;
+                        string nodename = xmlFields[j].Name;
 
                         if (nodename.Equals("name"))
                         {
@@ -186,18 +185,16 @@ namespace RadioMonitor
             XmlNodeList xmlNodeList = xmlDoc.GetElementsByTagName("sessions");
             XmlNodeList xmlSessions = xmlNodeList[0].ChildNodes;
             {
-                List<Session> sessions = new List<Session>();
                 int i = 0;
                 int j = 0;
                 for (i = 0; i < xmlSessions.Count && !alreadyExists; i++)
                 {
-                    Session session = new Session();
-                    XmlNodeList xmlNode = xmlSessions[i].ChildNodes;
+                    XmlNodeList xmlFields = xmlSessions[i].ChildNodes;
                     j = 0;
-                    for (; j < xmlNode.Count && !alreadyExists; j++)
+                    for (; j < xmlFields.Count && !alreadyExists; j++)
                     {
-                        string value = xmlNode[j].InnerText;
-                        string nodename = xmlNode[j].Name;
+                        string value = xmlFields[j].InnerText;
+                        string nodename = xmlFields[j].Name;
 
                         if (nodename.Equals("name"))
                         {
@@ -210,38 +207,38 @@ namespace RadioMonitor
                 }
                 if (alreadyExists)
                 {
-                    XmlNodeList xmlNode = xmlSessions[i - 1].ChildNodes;
+                    XmlNodeList xmlFields = xmlSessions[i - 1].ChildNodes;
                     j = 0;
-                    for (; j < xmlNode.Count; j++)
+                    for (; j < xmlFields.Count; j++)
                     {
-                        string nodename = xmlNode[j].Name;
+                        string nodename = xmlFields[j].Name;
 
                         if (nodename.Equals("name"))
                         {
-                            xmlNode[j].InnerText = textBoxSessionName.Text;
+                            xmlFields[j].InnerText = textBoxSessionName.Text;
                         }
                         else if (nodename.Equals("wsUrl"))
                         {
-                            xmlNode[j].InnerText = textBoxUrl.Text;
+                            xmlFields[j].InnerText = textBoxUrl.Text;
                         }
                         else if (nodename.Equals("guest"))
                         {
                             if (checkBoxGuest.Checked)
                             {
-                                xmlNode[j].InnerText = "true";
+                                xmlFields[j].InnerText = "true";
                             }
                             else
                             {
-                                xmlNode[j].InnerText = "false";
+                                xmlFields[j].InnerText = "false";
                             }
                         }
                         else if (nodename.Equals("username"))
                         {
-                            xmlNode[j].InnerText = checkBoxGuest.Checked ? "" : textBoxUserName.Text;
+                            xmlFields[j].InnerText = checkBoxGuest.Checked ? "" : textBoxUserName.Text;
                         }
                         else if (nodename.Equals("password"))
                         {
-                            xmlNode[j].InnerText = checkBoxGuest.Checked ? "" : textBoxPassword.Text;
+                            xmlFields[j].InnerText = checkBoxGuest.Checked ? "" : textBoxPassword.Text;
                         }
                     }
                     
@@ -250,41 +247,41 @@ namespace RadioMonitor
                 {
                     
                         //costruisco il nodo XML di destinazione.
-                        System.Xml.XmlElement nodoVuoto = xmlDoc.DocumentElement;
-                        System.Xml.XmlElement tempElement = xmlDoc.CreateElement("session");
-                        nodoVuoto.AppendChild(tempElement);
+                        System.Xml.XmlElement sessionsElement = xmlDoc.DocumentElement;
+                        System.Xml.XmlElement sessionElement = xmlDoc.CreateElement("session");
+                        sessionsElement.AppendChild(sessionElement);
 
-                        nodoVuoto = xmlDoc.DocumentElement;
+                        sessionsElement = xmlDoc.DocumentElement;
 
-                        System.Xml.XmlElement tempElement2 = xmlDoc.CreateElement("name");
-                        System.Xml.XmlText xmlnodetext = xmlDoc.CreateTextNode(textBoxSessionName.Text);
+                        System.Xml.XmlElement fieldElement = xmlDoc.CreateElement("name");
+                        System.Xml.XmlText fieldText = xmlDoc.CreateTextNode(textBoxSessionName.Text);
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
 
-                        tempElement2 = xmlDoc.CreateElement("wsUrl");
-                        xmlnodetext = xmlDoc.CreateTextNode(textBoxUrl.Text);
+                        fieldElement = xmlDoc.CreateElement("wsUrl");
+                        fieldText = xmlDoc.CreateTextNode(textBoxUrl.Text);
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
 
-                        tempElement2 = xmlDoc.CreateElement("guest");
-                        xmlnodetext = xmlDoc.CreateTextNode(checkBoxGuest.Checked ? "true" : "false");
+                        fieldElement = xmlDoc.CreateElement("guest");
+                        fieldText = xmlDoc.CreateTextNode(checkBoxGuest.Checked ? "true" : "false");
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
 
-                        tempElement2 = xmlDoc.CreateElement("username");
-                        xmlnodetext = xmlDoc.CreateTextNode(checkBoxGuest.Checked ? "" : textBoxUserName.Text);
+                        fieldElement = xmlDoc.CreateElement("username");
+                        fieldText = xmlDoc.CreateTextNode(checkBoxGuest.Checked ? "" : textBoxUserName.Text);
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
 
-                        tempElement2 = xmlDoc.CreateElement("password");
-                        xmlnodetext = xmlDoc.CreateTextNode(checkBoxGuest.Checked? "": textBoxPassword.Text);
+                        fieldElement = xmlDoc.CreateElement("password");
+                        fieldText = xmlDoc.CreateTextNode(checkBoxGuest.Checked? "": textBoxPassword.Text);
 
-                        nodoVuoto.LastChild.AppendChild(tempElement2);
-                        nodoVuoto.LastChild.LastChild.AppendChild(xmlnodetext);
+                        sessionsElement.LastChild.AppendChild(fieldElement);
+                        sessionsElement.LastChild.LastChild.AppendChild(fieldText);
                 }
             }
             xmlDoc.Save(sessionsFileName);
@@ -305,29 +302,26 @@ namespace RadioMonitor
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.Load(sessionsFileName);
 
-                    XmlElement nodoVuoto = xmlDoc.DocumentElement;
-                    bool alreadyExist = false;
+                    XmlElement sessionsElement = xmlDoc.DocumentElement;
+                    bool removed = false;
                     XmlNodeList xmlNodeList = xmlDoc.GetElementsByTagName("sessions");
                     XmlNodeList xmlSessions = xmlNodeList[0].ChildNodes;
                     if (xmlSessions.Count > 0)
                     {
-                        List<Session> sessions = new List<Session>();
-
-                        for (int i = 0; i < xmlSessions.Count && !alreadyExist; i++)
+                        for (int i = 0; i < xmlSessions.Count && !removed; i++)
                         {
-                            Session session = new Session();
-                            XmlNodeList xmlNode = xmlSessions[i].ChildNodes;
-                            for (int j = 0; j < xmlNode.Count && !alreadyExist; j++)
+                            XmlNodeList xmlFields = xmlSessions[i].ChildNodes;
+                            for (int j = 0; j < xmlFields.Count && !removed; j++)
                             {
-                                string value = xmlNode[j].InnerText;
-                                string nodename = xmlNode[j].Name;
+                                string value = xmlFields[j].InnerText;
+                                string nodename = xmlFields[j].Name;
 
                                 if (nodename.Equals("name"))
                                 {
                                     if (value.Equals(listViewSessions.SelectedItems[0].Text))
                                     {
-                                        nodoVuoto.RemoveChild(xmlSessions[i]);
-                                        alreadyExist = true;
+                                        sessionsElement.RemoveChild(xmlSessions[i]);
+                                        removed = true;
                                     }
                                 }
                             }
@@ -394,7 +388,7 @@ namespace RadioMonitor
                         currentSession = CurrentSession.getInstance();
                         currentSession.vlcInitOptions = new List<String>();
 
-                        ((Owner as FormRadioMonitor).knobControlVolume as Control).Enabled = true;
+                        (Owner as FormRadioMonitor).knobControlVolume.Enabled = true;
                         (Owner as FormRadioMonitor).checkBoxMute.Enabled = true;
                         (Owner as FormRadioMonitor).knobControlVolume.PointerColor = Color.Red;
                         (Owner as FormRadioMonitor).knobControlVolume.ForeColor = Color.Black;
@@ -424,13 +418,10 @@ namespace RadioMonitor
                             (Owner as FormRadioMonitor).loginTime = DateTime.Now.Ticks;
                             (Owner as FormRadioMonitor).sessionTimeoutTime = (Owner as FormRadioMonitor).loginTime + currentSession.SessionLength * TimeSpan.TicksPerSecond;
 
-                            DateTime a = new DateTime((Owner as FormRadioMonitor).loginTime);
-                            DateTime b = new DateTime((Owner as FormRadioMonitor).sessionTimeoutTime);
+                            double minutes = Math.Floor(currentSession.SessionLength / 60.0);
+                            double seconds = (currentSession.SessionLength - (minutes * 60));
 
-                            double d1 = Math.Floor(currentSession.SessionLength / 60.0);
-                            double d2 = (currentSession.SessionLength - (d1 * 60));
-
-                            (Owner as FormRadioMonitor).labelTime.Text = (d1 < 10 ? "0" : "") + d1 + ":" + (d2 < 10 ? "0" : "") + d2;
+                            (Owner as FormRadioMonitor).labelTime.Text = (minutes < 10 ? "0" : "") + minutes + ":" + (seconds < 10 ? "0" : "") + seconds;
                             (Owner as FormRadioMonitor).timerSession.Tag = currentSession.SessionLength;
                             (Owner as FormRadioMonitor).timerSession.Start();
 
@@ -486,7 +477,7 @@ namespace RadioMonitor
 
                                 if (currentSession.RadioInfo.supportIFShift)
                                 {
-                                    ((Owner as FormRadioMonitor).knobControlIfShift as Control).Enabled = true;
+                                    (Owner as FormRadioMonitor).knobControlIfShift.Enabled = true;
                                     (Owner as FormRadioMonitor).knobControlIfShift.PointerColor = Color.Red;
                                     (Owner as FormRadioMonitor).knobControlIfShift.ForeColor = Color.Black;
                                     (Owner as FormRadioMonitor).labelIfShiftLeft.ForeColor = Color.Black;
@@ -514,7 +505,7 @@ namespace RadioMonitor
                                 if (currentSession.RadioInfo.supportSquelch)
                                 {
                                     (Owner as FormRadioMonitor).checkBoxMonitor.Enabled = true;
-                                    ((Owner as FormRadioMonitor).knobControlSquelch as Control).Enabled = true;
+                                    (Owner as FormRadioMonitor).knobControlSquelch.Enabled = true;
                                     (Owner as FormRadioMonitor).knobControlSquelch.PointerColor = Color.Red;
                                     (Owner as FormRadioMonitor).knobControlSquelch.ForeColor = Color.Black;
                                     (Owner as FormRadioMonitor).labelSquelchMin.ForeColor = Color.Black;
@@ -672,9 +663,8 @@ namespace RadioMonitor
                             
                             
                             currentSession.vlc.ClearPlayList();
-                            string[] tmp = currentSession.vlcInitOptions.ToArray();
                             
-                            currentSession.vlc.AddToPlayList(currentSession.RadioInfo.streamURL, "", tmp);
+                            currentSession.vlc.AddToPlayList(currentSession.RadioInfo.streamURL, "", currentSession.vlcInitOptions.ToArray());
                             currentSession.vlc.Play();
                             
                             (Owner as FormRadioMonitor).buttonRecordStart.Enabled = true;
@@ -720,7 +710,7 @@ namespace RadioMonitor
                         (Owner as FormRadioMonitor).pictureBoxMode.Image = RadioMonitor.Properties.Resources.Mode_ON;
                         (Owner as FormRadioMonitor).pictureBoxTS.Image = RadioMonitor.Properties.Resources.TS_ON;
 
-                        ((Owner as FormRadioMonitor).knobControlVolume as Control).Enabled = true;
+                        (Owner as FormRadioMonitor).knobControlVolume.Enabled = true;
                         (Owner as FormRadioMonitor).checkBoxMute.Enabled = true;
                         (Owner as FormRadioMonitor).knobControlVolume.PointerColor = Color.Red;
 
@@ -784,7 +774,6 @@ namespace RadioMonitor
                         if (ex.Message.Equals("RADIO_LOCKED"))
                         {
                             double min = Math.Floor(double.Parse(ex.Detail.InnerText)/60);
-                            double sec = double.Parse(ex.Detail.InnerText) - (min*60);
                             string lockmsg = "";
                             
                             if (min >1) 
@@ -833,9 +822,9 @@ namespace RadioMonitor
                     }
                 }
             }
-            catch (System.Net.WebException ex_bk)
+            catch (System.Net.WebException ex)
             {
-                MessageBox.Show(this, "Network Error.\n\nDetails: " + ex_bk.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, "Network Error.\n\nDetails: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (System.UriFormatException ex)
             {
