@@ -27,8 +27,8 @@ namespace RadioMonitor
             pb = (Power_back) this.Owner;
             // Matching the overlay's position and client size lets the Fuchsia transparency key
             // show the dimmed overlay everywhere outside the panel.
-            this.Location = ((Power_back)this.Owner).Location;
-            this.Size = ((Power_back)this.Owner).ClientSize;
+            this.Location = this.Owner.Location;
+            this.Size = this.Owner.ClientSize;
             // Centres the panel. With the designer's 721x460 form and 190x292 panel it lands at
             // (265, 84).
             this.panel1.Location = new Point(this.Width / 2 - this.panel1.Width / 2, this.Height / 2 - this.panel1.Height / 2);
@@ -86,7 +86,7 @@ namespace RadioMonitor
                     ((FormRadioMonitor)this.pb.Owner).DisplayFrequency = currentFrequency.ToString();
 
                     //inseriamo l'antenna in condivisione
-                    int res_setOnAntenne = ((FormRadioMonitor)this.pb.Owner).wsClient.ws.setOnAntenne(curS.Id);
+                    ((FormRadioMonitor)this.pb.Owner).wsClient.ws.setOnAntenne(curS.Id);
 
                     //alla fine riavviamo il polling
                     ((FormRadioMonitor)this.pb.Owner).timerPolling.Start();
