@@ -16,13 +16,13 @@ namespace RadioMonitor
         private void Power_back_Shown(object sender, EventArgs e)
         {
             //legge le informazioni sul programma chiamante
-            int borders = (((FormRadioMonitor)this.Owner).Size.Width - ((FormRadioMonitor)this.Owner).ClientSize.Width) / 2;
-            int x = ((FormRadioMonitor)this.Owner).DesktopLocation.X + borders;
+            int borders = (this.Owner.Size.Width - this.Owner.ClientSize.Width) / 2;
+            int x = this.Owner.DesktopLocation.X + borders;
             // Assumes the bottom border equals the side borders. Outer 737x499 with client 721x460
             // gives borders 8 and y = top + 31, the client area's top.
-            int y = (((FormRadioMonitor)this.Owner).DesktopLocation.Y + ((FormRadioMonitor)this.Owner).Size.Height - ((FormRadioMonitor)this.Owner).ClientSize.Height - borders);
+            int y = (this.Owner.DesktopLocation.Y + this.Owner.Size.Height - this.Owner.ClientSize.Height - borders);
             this.Location = new Point(x, y);
-            this.Size = ((FormRadioMonitor)this.Owner).ClientSize;
+            this.Size = this.Owner.ClientSize;
 
             //mostra la finestrina modale
             Power power = new Power();
