@@ -81,7 +81,7 @@ namespace RadioMonitor
 
         private void PerseusRemote_Load(object sender, EventArgs e)
         {
-            // Owner must be a FormRadioMonitor here and in every handler that sends a command, or
+            // Owner must be a FormRadioMonitor in every handler that sends a command, or
             // the cast throws.
             if (Properties.Settings.Default.SnapPanelsToMain)
             {
@@ -90,11 +90,11 @@ namespace RadioMonitor
                 // of the owner, aligned with its top.
                 if (Environment.OSVersion.Version.Major == 5)
                 {
-                    Location = new Point(((FormRadioMonitor)Owner).Left + ((FormRadioMonitor)Owner).Width + 3 * SystemInformation.BorderSize.Width, ((FormRadioMonitor)Owner).Top);
+                    Location = new Point(Owner.Left + Owner.Width + 3 * SystemInformation.BorderSize.Width, Owner.Top);
                 }
                 else
                 {
-                    Location = new Point(((FormRadioMonitor)Owner).Left + ((FormRadioMonitor)Owner).Width + 4 * SystemInformation.FixedFrameBorderSize.Width, ((FormRadioMonitor)Owner).Top);
+                    Location = new Point(Owner.Left + Owner.Width + 4 * SystemInformation.FixedFrameBorderSize.Width, Owner.Top);
                 }
             }
             AutoScaleDimensions = new System.Drawing.SizeF(96, 96);
