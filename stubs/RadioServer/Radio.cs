@@ -465,7 +465,7 @@ namespace RadioServer
                 {
                     if (generation != scanGeneration)
                         return;
-                    frequency = (ulong)((double)from + ((double)target - from) * i / 15);
+                    frequency = (ulong)(from + ((double)target - from) * i / 15);
                     if (i == 15)
                     {
                         scanState = 2;
