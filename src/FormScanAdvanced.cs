@@ -351,18 +351,18 @@ namespace RadioMonitor {
                     }
                     catch (SoapHeaderException wse)
                     {
-                        // A scan already running on the receiver has its own message; any other
-                        // SOAP header error is shown as it is. Either ends the loop.
+                        // A scan already running on the receiver has its own message and ends the
+                        // loop; any other SOAP header error ends the scan through the catch below.
                         if (wse.Message.Equals("ERROR__SCAN_IN_PROGRESS"))
                         {
                             // La radio è già impegnata in un'altra operazione di scansione.\n\n Per interrompere la scansione in corso, premere l'apposito bottone."
                             MessageBox.Show(this, "Impossibile eseguire l'operazione richiesta.\nLa radio è già impegnata in un'altra operazione di scansione.\n\n Per interrompere la scansione in corso, premere l'apposito bottone", "Warnig", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            stopScan = true;
                         }
                         else
                         {
-                            MessageBox.Show(wse.Message);
+                            throw;
                         }
-                        stopScan = true;
                     }
                 }
             }
@@ -373,7 +373,8 @@ namespace RadioMonitor {
             }
             catch (SoapHeaderException wse)
             {
-                // The status read before the loop was refused, for example after the session ended.
+                // The status read before the loop or a pass was refused, for example after the
+                // session ended.
                 MessageBox.Show(wse.Message);
             }
             catch (FormatException)
