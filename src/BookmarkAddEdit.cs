@@ -61,7 +61,7 @@ namespace RadioMonitor
 			numberFormat.NumberDecimalSeparator = ".";
 
 			// A bandwidth in Hz, such as "500 Hz", is shown in KHz like the items.
-			string ifBw = System.String.Format("{0:0.0} KHz", double.Parse(bookmark.IfBw.Replace(" KHz", "").Replace(" Hz", ""), numberFormat) / (bookmark.IfBw.Contains(" Hz") ? 1000 : 1));
+			string ifBw = System.String.Format("{0:0.0} KHz", bookmark.ifBwInKHz(numberFormat));
 			// String.Format uses the current culture and may write "2,5". Switching back to "."
 			// keeps the text matching the item list.
 			this.comboBoxIfBw.Text = ifBw.Replace(",", ".");

@@ -836,7 +836,7 @@ namespace RadioMonitor {
                         }
                         
                         // The receiver takes KHz, so "6 KHz" gives 6 and "500 Hz" gives 0.5.
-                        double ifBwKHz = Double.Parse(radioStation.IfBw.Replace(" KHz", "").Replace(" Hz", ""), numberFormat) / (radioStation.IfBw.Contains(" Hz") ? 1000 : 1);
+                        double ifBwKHz = radioStation.ifBwInKHz(numberFormat);
                         if (!(st.bandwidth == ifBwKHz)) wsClient.ws.setIFBandwidth(session.Id, ifBwKHz);
 
                         // This is the inverse of index*2+1. A step found at element 7 gives index

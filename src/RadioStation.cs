@@ -4,7 +4,8 @@ namespace RadioMonitor
 {
     /// <summary>
     /// Holds one tuned station's receiver settings. Step, bandwidth, attenuation and gain control
-    /// are stored as text, so nothing here parses or range-checks them.
+    /// are stored as text; only ifBwInKHz reads the bandwidth as a number, and nothing here
+    /// range-checks them.
     /// </summary>
     public class RadioStation
     {
@@ -92,5 +93,13 @@ namespace RadioMonitor
             set { agc = value; }
         }
         #endregion
+
+        /// <summary>
+        /// The IF bandwidth in KHz, the receiver's unit: "6 KHz" gives 6 and "500 Hz" gives 0.5.
+        /// </summary>
+        public double ifBwInKHz(IFormatProvider numberFormat)
+        {
+            return Double.Parse(ifBw.Replace(" KHz", "").Replace(" Hz", ""), numberFormat) / (ifBw.Contains(" Hz") ? 1000 : 1);
+        }
     }
 }
