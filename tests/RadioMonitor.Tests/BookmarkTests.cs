@@ -180,7 +180,7 @@ namespace RadioMonitor.Tests
                 BookmarkAddEdit d = (BookmarkAddEdit)Ui.WaitForm("BookmarkAddEdit");
                 Ui.Run(delegate() { Assert.Equal("0.5 KHz", Ui.Get<ComboBox>(d, "comboBoxIfBw").Text); });
                 Ui.Click(d, "buttonOk");
-                Ui.WaitFor(delegate() { return !d.Visible; }, "the dialog to close");
+                Ui.WaitFor(delegate() { return d.IsDisposed; }, "the edit saved");
                 Assert.Contains("<name>CW 7030</name><frequency>7030000</frequency><mode>CW</mode><digiMode>-1</digiMode><digiModeName></digiModeName><step>100</step><ifBw>500</ifBw>", Tags(File.ReadAllText("Bookmarks.xml")));
 
                 // antenna 4, 9 KHz and a 2.5 KHz step are not in the offline lists

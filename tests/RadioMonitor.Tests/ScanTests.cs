@@ -135,6 +135,7 @@ namespace RadioMonitor.Tests
                 // Close during a scan aborts it
                 Ui.Click(sa, "buttonOK");
                 Ui.WaitFor(delegate() { return other.getStatus(id).stato == 1; }, "the scan");
+                Ui.WaitFor(delegate() { return sa.tScanResult != null && sa.tScanResult.IsAlive; }, "the scan to wait for its result");
                 Ui.Click(sa, "buttonCancel");
                 Assert.Equal(0, other.getStatus(id).stato);
                 Assert.True(Ui.Run(delegate() { return sa.IsDisposed; }));
