@@ -272,6 +272,7 @@ namespace RadioMonitor.Tests
                 });
                 Ui.Click(d, "buttonOk");
                 Ui.WaitFor(delegate() { return b.objectListViewBookmarks.Items.Count == 1; }, "the new bookmark");
+                Ui.WaitFor(delegate() { return d.IsDisposed; }, "the bookmark saved");
                 Assert.Contains("<name>Mine</name>", File.ReadAllText("Bookmarks.xml"));
                 Assert.Contains("<frequency>9410000</frequency>", File.ReadAllText("Bookmarks.xml"));
 
@@ -329,7 +330,8 @@ namespace RadioMonitor.Tests
                 // delete
                 Ui.Click(b, "buttonDelete", false);
                 Assert.Contains("selected item", Ui.Answer(DialogResult.OK));
-                Ui.WaitFor(delegate() { return list.Items.Count == 0; }, "the delete");
+                // read on the window thread, which answers once the Delete handler has saved
+                Ui.WaitFor(delegate() { return Ui.Run(delegate() { return list.Items.Count == 0; }); }, "the delete");
                 Assert.DoesNotContain("<bookmark>", File.ReadAllText("Bookmarks.xml"));
             }
             finally

@@ -121,6 +121,7 @@ namespace RadioMonitor.Tests
                 });
                 Ui.Click(d, "buttonOk");
                 Ui.WaitFor(delegate() { return results.Items.Count == 3; }, "the saved hit to leave the list");
+                Ui.WaitFor(delegate() { return d.IsDisposed; }, "the bookmark saved");
                 Assert.Contains("<name>Found</name>", File.ReadAllText("Bookmarks.xml"));
                 Assert.Contains("<frequency>9410000</frequency>", File.ReadAllText("Bookmarks.xml"));
 
@@ -139,6 +140,7 @@ namespace RadioMonitor.Tests
                 Ui.Click(sa, "buttonCancel");
                 Assert.Equal(0, other.getStatus(id).stato);
                 Assert.True(Ui.Run(delegate() { return sa.IsDisposed; }));
+                Ui.WaitFor(delegate() { return !sa.tScan.IsAlive; }, "the scan thread to end");
             }
             finally
             {
