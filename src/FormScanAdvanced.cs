@@ -368,8 +368,11 @@ namespace RadioMonitor {
             }
             catch (WebException e)
             {
-                // A network failure ends the whole scan, not just the current pass.
-                MessageBox.Show(this, "Network Error\n\nDetails: " + e.Message);
+                // A network failure ends the whole scan, not just the current pass. Aborting this
+                // thread (the scan's abort) inside a request comes out here too, and is no network
+                // failure: nothing is shown, and the abort goes on when this catch ends.
+                if (!(e.InnerException is ThreadAbortException))
+                    MessageBox.Show(this, "Network Error\n\nDetails: " + e.Message);
             }
             catch (SoapHeaderException wse)
             {
